@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class StoryButton : MonoBehaviour {
+
+	void OnMouseDown()
+    {
+        StoryAnimatorController.DetectClickButtonPressed(this);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class loadStore : MonoBehaviour {
+	
+
+	public void loadStoreScene(){
+		Application.LoadLevel ("storeScene");
+	}
+}
