@@ -11,12 +11,14 @@ public static class Player
 	static Vector2 pointer;
 	static bool pressed;
 
-	public static void Start(string scene)
+	/// Builds the scene; a test may change what an Inspector would have set before the first frame.
+	public static void Start(string scene, Action inspector = null)
 	{
 		Engine.Reset();
 		SceneList.Register();
 		pointer = Vector2.zero; pressed = false;
 		Engine.LoadScene(scene);
+		if (inspector != null) inspector();
 		Engine.Step();
 	}
 
@@ -100,6 +102,8 @@ public static class Player
 			sb.Append("  " + go.name + " at " + go.transform.position);
 			if (cam != null) { Vector3 s = cam.WorldToScreenPoint(go.transform.position); sb.Append(" screen (" + s.x.ToString("F0", CultureInfo.InvariantCulture) + ", " + s.y.ToString("F0", CultureInfo.InvariantCulture) + ")"); }
 			if (go.transform.localScale != Vector3.one) sb.Append(" scale " + go.transform.localScale);
+			float turn = go.transform.eulerAngles.z;
+			if (Mathf.Abs(turn) > 0.01f && Mathf.Abs(turn - 360) > 0.01f) sb.Append(" turned " + turn.ToString("F0", CultureInfo.InvariantCulture));
 			SpriteRenderer sr = go.GetComponent<SpriteRenderer>();
 			if (sr != null) sb.Append(" sprite " + (sr.sprite == null ? "none" : sr.sprite.name) + (sr.color != Color.white ? " " + sr.color : "") + (sr.enabled ? "" : " hidden") + (sr.sortingOrder != 0 ? " order " + sr.sortingOrder : ""));
 			Image im = go.GetComponent<Image>();
@@ -109,7 +113,7 @@ public static class Player
 			Slider sl = go.GetComponent<Slider>();
 			if (sl != null) sb.Append(" value " + sl.value.ToString("F2", CultureInfo.InvariantCulture) + "/" + sl.maxValue.ToString("F2", CultureInfo.InvariantCulture));
 			Animator an = go.GetComponent<Animator>();
-			if (an != null) sb.Append(" anim " + an.currentState + (an.enabled ? "" : " (off)"));
+			if (an != null && an.currentState != null) sb.Append(" anim " + an.currentState + (an.enabled ? "" : " (off)"));
 			GAF.Core.GAFMovieClip gc = go.GetComponent<GAF.Core.GAFMovieClip>();
 			if (gc != null) sb.Append(" clip frame " + gc.currentFrameNumber + (gc.isPlaying() ? " playing" : ""));
 			ParticleSystem ps = go.GetComponent<ParticleSystem>();

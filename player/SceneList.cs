@@ -6,5 +6,11 @@ public static class SceneList
 	public static void Register()
 	{
 		Engine.Scenes["Intro"] = IntroScene.Build;
+		Engine.Scenes["Home"] = HomeScene.Build;
+		Engine.Scenes["MenuGames"] = MenuGamesScene.Build;
+		Engine.Scenes["ActivitiesMain"] = MenuScreens.ActivitiesMain;
+		Engine.Scenes["ArjunaPuzzle"] = MenuScreens.ArjunaPuzzle;
+		Engine.Scenes["Loading"] = MenuScreens.Loading;
+		Engine.Scenes["secondScene"] = MenuScreens.SecondScene;
 	}
 }

@@ -142,9 +142,9 @@ public class MainMenuController : MonoBehaviour {
 				introASource.clip = _titleVO;
 		}
 
-		// langDisplayBoxSprite needs at least 10 entries; slot 9 is used whatever the language.
-		if(langDisplayBoxSprite[9] != null)
-			languageDisplayBoxImage.sprite = langDisplayBoxSprite[9]; 
+		// langDisplayBoxSprite follows the language order; the selected language's slot is used.
+		if(langDisplayBoxSprite[selectedLanguage] != null)
+			languageDisplayBoxImage.sprite = langDisplayBoxSprite[selectedLanguage]; 
 
 	}
 

@@ -1,22 +1,29 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// Starts a scene through the player, with fresh saved data and flags, and runs its commands.
+/// Starts a scene through the player as a fresh start of the game would: new saved data, and the
+/// game's static fields back to their first values.
 public static class Game
 {
-	public static void Start(string scene)
+	static System.Collections.Generic.Dictionary<FieldInfo, object> firstValues;
+
+	public static void Start(string scene, Action inspector = null)
 	{
-		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", System.Guid.NewGuid().ToString("N"));
+		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
 		PlayerPrefs.Reload();
-		globals.FULL_VERSION_PACK_ENABLED = false;
-		globals.soomlaInitialised = false;
-		globals.clickChecker = 1;
+		if (firstValues == null)
+			firstValues = typeof(globals).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition)
+				.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				.Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
+		foreach (var f in firstValues) f.Key.SetValue(null, f.Value is Array a ? a.Clone() : f.Value);
 		Engine.Output = TextWriter.Null;
-		Player.Start(scene);
+		Player.Start(scene, inspector);
 	}
 
 	public static void Do(params string[] commands) { foreach (string c in commands) Player.Execute(c); }
@@ -24,6 +31,8 @@ public static class Game
 	public static bool Logged(string text) { return Engine.LogLines.Any(l => l.Contains(text)); }
 
 	public static int Count(string text) { return Engine.LogLines.Count(l => l.Contains(text)); }
+
+	public static T Find<T>() where T : UnityEngine.Object { return UnityEngine.Object.FindObjectOfType<T>(); }
 
 	/// The screen point of an object's position, for taps.
 	public static string At(GameObject go)

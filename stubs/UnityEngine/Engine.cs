@@ -45,6 +45,7 @@ namespace UnityEngine
 				coroutines.RemoveAll(c => c.owner.gameObject.destroyed);
 				invokes.RemoveAll(i => i.owner.gameObject.destroyed);
 				Application.loadedLevelName = name;
+				GUI.Screen.Clear();
 			}
 			Log("scene: " + name + (additive ? " (additive)" : "") + " loaded");
 			Action build;
