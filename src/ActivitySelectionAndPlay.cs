@@ -47,6 +47,11 @@ public class ActivitySelectionAndPlay : MonoBehaviour {
 		Lean.LeanTouch.OnFingerHeldSet += this.OnFingerHeld;
 		Lean.LeanTouch.OnFingerUp += this.OnFingerUp;
 		Lean.LeanTouch.OnDrag += this.OnDrag;
+
+		// The hub comes back whole when DressupCharacter enables it again.
+		homeBGgameObject.SetActive(true);
+		foreach(GameObject go in characterObjects) go.SetActive(true);
+		foreach(GameObject go in activitySelectionObjects) go.SetActive(true);
 	}
 	
 	protected virtual void OnDisable()
@@ -156,10 +161,6 @@ public class ActivitySelectionAndPlay : MonoBehaviour {
 		ray = new Ray();
 		
 		dragingFinger = true;
-
-		// This adds the handler again on every drag event, so OnFingerDown can run several times
-		// for one touch until OnDisable removes one copy.
-		Lean.LeanTouch.OnFingerDown += this.OnFingerDown;
 	}
 
 	void DisableActivitySelectionObjects()

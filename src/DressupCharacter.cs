@@ -39,7 +39,7 @@ public class DressupCharacter : MonoBehaviour
 	public float fadeOutSpeed =  0.3f;
 	public float fadeInSpeed = 0.5f;
 
-	string mainMenuSceneName = "MainMenu";
+	string mainMenuSceneName = "Home";
 
 
 	// Use this for initialization

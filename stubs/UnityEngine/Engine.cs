@@ -31,6 +31,7 @@ namespace UnityEngine
 		/// Everything back to a new start: no objects, time 0, no input (tests call it between runs).
 		public static void Reset()
 		{
+			foreach (GameObject go in objects.Where(g => g.transform.parent == null).ToArray()) go.DestroyNow();
 			objects.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); loads.Clear(); LogLines.Clear();
 			pendingAwake = null; mouseDownOn = mouseOver = null; FrameEnd = null; frameCount = 0;
 			Time.Reset(); Input.Reset(); GUI.ResetFrame(); AudioListener.pause = false; Application.Reset();
@@ -250,6 +251,8 @@ namespace UnityEngine
 		}
 
 		/// The active objects, as the player's `show` prints them.
+		/// Takes an object out of the scene, as a prefab asset is: only its Instantiate copies take part.
+		public static GameObject Prefab(GameObject go) { foreach (Transform t in go.transform.SelfAndDescendants()) objects.Remove(t.gameObject); return go; }
 		public static IEnumerable<GameObject> AllObjects() { return objects.ToArray(); }
 		public static IEnumerable<GameObject> ActiveObjects() { return objects.Where(g => g.activeInHierarchy).ToArray(); }
 	}
