@@ -109,7 +109,7 @@ public static class Player
 			Image im = go.GetComponent<Image>();
 			if (im != null) sb.Append(" image " + (im.sprite == null ? "none" : im.sprite.name) + (im.color != Color.white ? " " + im.color : ""));
 			Text tx = go.GetComponent<Text>();
-			if (tx != null) sb.Append(" text \"" + tx.text + "\"");
+			if (tx != null) sb.Append(" text \"" + tx.text.Trim().Replace("\n", " / ") + "\"");
 			Slider sl = go.GetComponent<Slider>();
 			if (sl != null) sb.Append(" value " + sl.value.ToString("F2", CultureInfo.InvariantCulture) + "/" + sl.maxValue.ToString("F2", CultureInfo.InvariantCulture));
 			Animator an = go.GetComponent<Animator>();

@@ -12,5 +12,6 @@ public static class SceneList
 		Engine.Scenes["ArjunaPuzzle"] = MenuScreens.ArjunaPuzzle;
 		Engine.Scenes["Loading"] = MenuScreens.Loading;
 		Engine.Scenes["secondScene"] = MenuScreens.SecondScene;
+		Engine.Scenes["SingSong"] = SingSongScene.Build;
 	}
 }

@@ -19,23 +19,27 @@ public class MenuGames : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// OpenSingSong, OpenSingSongBird and OpenSingHuman behave identically: each adds Autorotate to
-	/// the loading logo and loads SingSong one second later.
+	/// OpenSingSong opens cow mode; OpenSingSongBird and OpenSingHuman open sing-song mode, where
+	/// the birds and singers are. Each adds Autorotate to the loading logo and loads SingSong one
+	/// second later.
 	/// </summary>
 	public void OpenSingSong()
 	{
+		SingSongController.loadSingASongBirdMode = false;
 		loadingLogo.AddComponent<Autorotate>();
 		Invoke("LoadSingSongGame", 1.0f);
 	}
 
 	public void OpenSingSongBird()
 	{
+		SingSongController.loadSingASongBirdMode = true;
 		loadingLogo.AddComponent<Autorotate>();
 		Invoke("LoadSingSongGame", 1.0f);
 	}
 
 	public void OpenSingHuman()
 	{
+		SingSongController.loadSingASongBirdMode = true;
 		loadingLogo.AddComponent<Autorotate>();
 		Invoke("LoadSingSongGame", 1.0f);
 	}

@@ -137,12 +137,12 @@ public class SingSongController : MonoBehaviour
         initialLyricTextY = lyricText.transform.localPosition.y;
         lyricText.text = lyricTextFile.text;
         // GoToSingmode toggles away from the current mode, so the mode is preset to the opposite
-        // of the one wanted: SINGSONG here ends in cow mode, COWS ends in sing-song mode.
+        // of the one wanted: COWS here ends in sing-song mode, SINGSONG ends in cow mode.
         if(loadSingASongBirdMode)
         {
-            gameMode = GAME_MODES.SINGSONG; GoToSingmode();
+            gameMode = GAME_MODES.COWS; GoToSingmode();
         }
-        else { gameMode = GAME_MODES.COWS; GoToSingmode(); }
+        else { gameMode = GAME_MODES.SINGSONG; GoToSingmode(); }
 		bMergePlay.SetActive(false);
 	}
 	
@@ -729,8 +729,8 @@ public class SingSongController : MonoBehaviour
 			males[1].GetComponent<LadySingerButton>().SetPlaySprite();
 		}
 
-        // On the first play after start or ResetValues the lyric number is forced to 1.
-        if (playWhenGameStart == false) { selectedSongCount = 1;
+        // On the first play after start or ResetValues the chosen song's lyrics are loaded.
+        if (playWhenGameStart == false) {
 
                 if (!showMeaning)
                 {
@@ -801,8 +801,8 @@ public class SingSongController : MonoBehaviour
         DateTime now = DateTime.Now; 
 
         // The name carries year, day, hour and minute with no separators, so two saves in the same
-        // minute share a name. The clip saved is aud.clip, the song track, not the recording.
-        if (SavWav.Save("Record_" + now.Year + now.Day + now.Hour + now.Minute, aud.clip))
+        // minute share a name. The clip saved is the recording.
+        if (SavWav.Save("Record_" + now.Year + now.Day + now.Hour + now.Minute, recorderSource.clip))
         {
             screenLoading.SetActive(false);
         }

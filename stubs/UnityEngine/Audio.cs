@@ -49,6 +49,8 @@ namespace UnityEngine
 		public void Play()
 		{
 			if (clip == null) return;
+			// A paused source goes on from where it was.
+			if (playing && paused) { paused = false; return; }
 			playing = true; paused = false; _time = 0;
 			Engine.Log("sound: " + clip.name + " (" + name + ")");
 		}
@@ -81,7 +83,7 @@ namespace UnityEngine
 		static AudioClip recording;
 		static float started;
 		public static string[] devices { get { return new[] { "Built-in Microphone" }; } }
-		/// A silent clip of the asked length and rate; it fills as the frame loop runs.
+		/// A silent clip of the asked length and rate (no device here).
 		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
 		{
 			recording = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);

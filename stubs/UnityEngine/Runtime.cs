@@ -92,25 +92,26 @@ namespace UnityEngine
 	public static class Resources
 	{
 		public static string Root = Path.Combine(AppContext.BaseDirectory, "Resources");
-		static readonly Dictionary<(string, Type), Object> cache = new Dictionary<(string, Type), Object>();
+		static readonly Dictionary<(string, string), Object> cache = new Dictionary<(string, string), Object>();
 
 		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
 		/// Reads src/Resources as copied beside the program: .txt/.xml as TextAsset, .wav as AudioClip, .png as Texture2D or Sprite.
 		public static Object Load(string path, Type type)
 		{
-			Object o;
-			if (cache.TryGetValue((path, type), out o) && o != null) return o;
-			string file = Directory.Exists(Path.GetDirectoryName(Path.Combine(Root, path)))
-				? Directory.GetFiles(Path.GetDirectoryName(Path.Combine(Root, path))).FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == Path.GetFileName(path))
-				: null;
+			string dir = Path.GetDirectoryName(Path.Combine(Root, path));
+			string file = Directory.Exists(dir) ? Directory.GetFiles(dir).FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == Path.GetFileName(path)) : null;
 			if (file == null) return null;
 			string name = Path.GetFileNameWithoutExtension(file), ext = Path.GetExtension(file).ToLowerInvariant();
-			if (ext == ".wav" && type.IsAssignableFrom(typeof(AudioClip))) o = AudioClip.FromWav(name, File.ReadAllBytes(file));
-			else if ((ext == ".txt" || ext == ".xml") && type.IsAssignableFrom(typeof(TextAsset))) o = new TextAsset(File.ReadAllText(file)) { name = name };
-			else if (ext == ".png" && type == typeof(Sprite)) o = Sprite.Create(Texture2D.FromPng(name, File.ReadAllBytes(file)), name);
-			else if (ext == ".png" && type.IsAssignableFrom(typeof(Texture2D))) o = Texture2D.FromPng(name, File.ReadAllBytes(file));
-			return cache[(path, type)] = o;
+			string kind = ext == ".png" && type == typeof(Sprite) ? "sprite" : ext;
+			Object o;
+			if (cache.TryGetValue((file, kind), out o)) return type.IsInstanceOfType(o) ? o : null;
+			if (ext == ".wav") o = AudioClip.FromWav(name, File.ReadAllBytes(file));
+			else if (ext == ".txt" || ext == ".xml") o = new TextAsset(File.ReadAllText(file)) { name = name };
+			else if (kind == "sprite") o = Sprite.Create(Texture2D.FromPng(name, File.ReadAllBytes(file)), name);
+			else if (ext == ".png") o = Texture2D.FromPng(name, File.ReadAllBytes(file));
+			cache[(file, kind)] = o;
+			return type.IsInstanceOfType(o) ? o : null;
 		}
 	}
 

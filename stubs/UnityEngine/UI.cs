@@ -55,8 +55,10 @@ namespace UnityEngine.UI
 		public Events.UnityEvent onClick = new Events.UnityEvent();
 	}
 
+	/// A press or drag inside screenRect (screen pixels, origin bottom-left) sets the value by x.
 	public class Slider : MonoBehaviour
 	{
+		public Rect screenRect = new Rect(0, 0, 0, 0);
 		float _value;
 		public float minValue = 0, maxValue = 1;
 		public bool interactable = true;
@@ -65,6 +67,11 @@ namespace UnityEngine.UI
 		{
 			get { return _value; }
 			set { float v = Mathf.Clamp(value, minValue, maxValue); if (v == _value) return; _value = v; onValueChanged.Invoke(v); }
+		}
+		void Update()
+		{
+			if (interactable && Input.GetMouseButton(0) && screenRect.Contains(Input.mousePosition))
+				value = minValue + (Input.mousePosition.x - screenRect.x) / screenRect.width * (maxValue - minValue);
 		}
 	}
 
