@@ -13,5 +13,8 @@ public static class SceneList
 		Engine.Scenes["Loading"] = MenuScreens.Loading;
 		Engine.Scenes["secondScene"] = MenuScreens.SecondScene;
 		Engine.Scenes["SingSong"] = SingSongScene.Build;
+		Engine.Scenes["StoryLoader"] = StoryScenes.StoryLoader;
+		Engine.Scenes["Story"] = StoryScenes.Story;
+		for (int i = 1; i <= 19; i++) { int n = i; Engine.Scenes["StoryPart" + n] = () => StoryScenes.StoryPart(n); }
 	}
 }

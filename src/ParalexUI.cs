@@ -9,6 +9,6 @@ public class ParalexUI : MonoBehaviour {
 
 	public void MoveElement(float value)
 	{
-
+		transform.Translate(Vector3.right*value*factor);
 	}
 }

@@ -74,6 +74,7 @@ public class StoryAnimatorController : MonoBehaviour
             pages[currentPage].pageParent.SetActive(false);
             currentPage++;
             GetCurrentPageData();
+            ProccessPhase();
         }
     }
 
