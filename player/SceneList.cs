@@ -15,6 +15,7 @@ public static class SceneList
 		Engine.Scenes["SingSong"] = SingSongScene.Build;
 		Engine.Scenes["StoryLoader"] = StoryScenes.StoryLoader;
 		Engine.Scenes["Story"] = StoryScenes.Story;
+		Engine.Scenes["AboutMahabharata"] = AboutScene.Build;
 		for (int i = 1; i <= 19; i++) { int n = i; Engine.Scenes["StoryPart" + n] = () => StoryScenes.StoryPart(n); }
 	}
 }
