@@ -16,6 +16,7 @@ public static class SceneList
 		Engine.Scenes["StoryLoader"] = StoryScenes.StoryLoader;
 		Engine.Scenes["Story"] = StoryScenes.Story;
 		Engine.Scenes["AboutMahabharata"] = AboutScene.Build;
+		Engine.Scenes["ArjunaQuiz"] = QuizScene.Build;
 		for (int i = 1; i <= 19; i++) { int n = i; Engine.Scenes["StoryPart" + n] = () => StoryScenes.StoryPart(n); }
 	}
 }

@@ -1866,6 +1866,9 @@ public class Quiz : MonoBehaviour {
 		// two-option only when option3 and option4 are empty. Each data entry must keep all four
 		// option elements, even if empty. TryGetValue yields null for a missing one, and Length
 		// would then throw. Each question is expected to match exactly one of these two patterns.
+		// Both flags are cleared first, so the previous question's kind does not carry over.
+		twoOptionQuestion = false;
+		fourOptionQuestion = false;
 		if (option1[qnaDisplayValue].Length != 0 && (option2[qnaDisplayValue].Length != 0 && (option3[qnaDisplayValue].Length != 0 && option4[qnaDisplayValue].Length != 0))) {
 			
 			fourOptionQuestion = true;

@@ -39,7 +39,8 @@ namespace UnityEngine
 		static string Describe(string kind, Rect r, string text, GUIStyle style)
 		{
 			string label = string.IsNullOrEmpty(text) ? (style == null || style.name == "" ? "" : "[" + style.name + "]") : "\"" + text + "\"";
-			return kind + " " + label + " at " + r + (enabled ? "" : " (disabled)");
+			string colour = style == null || style.normal.textColor == Color.black ? "" : " " + style.normal.textColor;
+			return kind + " " + label + " at " + r + colour + (enabled ? "" : " (disabled)");
 		}
 
 		public static bool Button(Rect r, string text) { return Button(r, text, skin.button); }
