@@ -17,6 +17,7 @@ public static class SceneList
 		Engine.Scenes["Story"] = StoryScenes.Story;
 		Engine.Scenes["AboutMahabharata"] = AboutScene.Build;
 		Engine.Scenes["ArjunaQuiz"] = QuizScene.Build;
+		Engine.Scenes["storeScene"] = StoreScene.Build;
 		for (int i = 1; i <= 19; i++) { int n = i; Engine.Scenes["StoryPart" + n] = () => StoryScenes.StoryPart(n); }
 	}
 }

@@ -108,6 +108,8 @@ public class AccessAllGames : MonoBehaviour {
 	
 	public void initiatePurchase(string itemId)
 	{
+		new GameObject("inappInitializeAndVerify").AddComponent<inappInitializeAndVerify>().triggerPurchase(itemId);
+		StartCoroutine(checkForPurchaseCallBack(itemId));
 	}
 
 	IEnumerator checkForPurchaseCallBack(string itemId)

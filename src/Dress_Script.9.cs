@@ -220,6 +220,8 @@ public partial class Dress_Script : MonoBehaviour {
 	}
 
 	public void initiatePurchase(string itemId) {
+		new GameObject("inappInitializeAndVerify").AddComponent<inappInitializeAndVerify>().triggerPurchase(itemId);
+		StartCoroutine(checkForPurchaseCallBack(itemId));
 	}
 
 	/// <summary>

@@ -2696,7 +2696,8 @@ public class Quiz : MonoBehaviour {
 	}
 
 	public void initiatePurchase(string itemId){
-
+		new GameObject("inappInitializeAndVerify").AddComponent<inappInitializeAndVerify>().triggerPurchase(itemId);
+		StartCoroutine(checkForPurchaseCallBack(itemId));
 	}
 
 	IEnumerator checkForPurchaseCallBack(string itemId){

@@ -1014,6 +1014,8 @@ public class SingSongController : MonoBehaviour
 
     public void initiatePurchase(string itemId)
     {
+        new GameObject("inappInitializeAndVerify").AddComponent<inappInitializeAndVerify>().triggerPurchase(itemId);
+        StartCoroutine(checkForPurchaseCallBack(itemId));
     }
 
     IEnumerator checkForPurchaseCallBack(string itemId)

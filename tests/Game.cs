@@ -18,12 +18,20 @@ public static class Game
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
 		PlayerPrefs.Reload();
 		if (firstValues == null)
-			firstValues = typeof(globals).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition)
+			firstValues = typeof(globals).Assembly.GetTypes().Concat(typeof(Soomla.Store.StoreInventory).Assembly.GetTypes().Where(t => t.Namespace == "Soomla.Store"))
+				.Where(t => !t.IsGenericTypeDefinition)
 				.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				.Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
-		foreach (var f in firstValues) f.Key.SetValue(null, f.Value is Array a ? a.Clone() : f.Value);
+		foreach (var f in firstValues) f.Key.SetValue(null, Copy(f.Value));
+		WWW.RedirectTo = "http://127.0.0.1:9/";
 		Engine.Output = TextWriter.Null;
 		Player.Start(scene, inspector);
+	}
+
+	static object Copy(object v)
+	{
+		if (v is Array a) return a.Clone();
+		return v is System.Collections.ICollection && v.GetType().IsGenericType ? Activator.CreateInstance(v.GetType(), v) : v;
 	}
 
 	public static void Do(params string[] commands) { foreach (string c in commands) Player.Execute(c); }

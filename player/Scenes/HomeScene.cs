@@ -48,5 +48,6 @@ public static class HomeScene
 		}
 		Make.Obj("OpenScene").AddComponent<OpenScene>();
 		Make.Obj("StoreButton").AddComponent<loadStore>();
+		Make.Obj("StoreCheck").AddComponent<inappInitializeAndVerify>();
 	}
 }

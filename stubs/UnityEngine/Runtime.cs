@@ -150,16 +150,22 @@ namespace UnityEngine
 	/// A real HTTP GET; offline, or on any failure, it ends with no bytes and an error.
 	public class WWW : IDisposable
 	{
+		/// A setting: when set (or GAME_WWW_REDIRECT is), every request goes to this address instead,
+		/// so a test can point the game at a listener on this machine.
+		public static string RedirectTo = Environment.GetEnvironmentVariable("GAME_WWW_REDIRECT");
 		static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(5) };
 		readonly System.Threading.Tasks.Task<byte[]> task;
 		public string url { get; private set; }
 		public WWW(string url)
 		{
 			this.url = url;
-			Engine.Log("http GET: " + url);
-			task = http.GetByteArrayAsync(url);
+			string target = string.IsNullOrEmpty(RedirectTo) ? url : RedirectTo;
+			Engine.Log("http GET: " + target);
+			task = http.GetByteArrayAsync(target);
 		}
-		public bool isDone { get { return task.IsCompleted; } }
+		public int bytesDownloaded { get { return bytes.Length; } }
+		/// The frame loop waits for the answer (five seconds at most), so it comes in the next frame.
+		public bool isDone { get { Wait(); return true; } }
 		public byte[] bytes { get { Wait(); return task.Status == System.Threading.Tasks.TaskStatus.RanToCompletion ? task.Result : new byte[0]; } }
 		public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
 		public string error { get { Wait(); return task.Status == System.Threading.Tasks.TaskStatus.RanToCompletion ? null : (task.Exception?.InnerException?.Message ?? "failed"); } }
