@@ -18,6 +18,7 @@ public static class SceneList
 		Engine.Scenes["AboutMahabharata"] = AboutScene.Build;
 		Engine.Scenes["ArjunaQuiz"] = QuizScene.Build;
 		Engine.Scenes["storeScene"] = StoreScene.Build;
+		Engine.Scenes["ArjunaColouring"] = ColouringScene.Build;
 		for (int i = 1; i <= 19; i++) { int n = i; Engine.Scenes["StoryPart" + n] = () => StoryScenes.StoryPart(n); }
 	}
 }

@@ -706,25 +706,25 @@ public class ColouringLatest : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each slot is replaced by an Instantiate copy, so strokes land in the copies and not in the
-	/// assigned textures.
+	/// Each slot is replaced by a screen-sized Instantiate copy, so strokes land in the copies and
+	/// the assigned textures stay as they are.
 	/// </summary>
 	private void ResizingBaseTexture(){
 		for (int i = 0; i < paintingBaseImg.Length; i++) {
 			newTex = Instantiate (paintingBaseImg [i]);
-			TextureScale.Bilinear (paintingBaseImg [i], imgWidth, imgHeight);
+			TextureScale.Bilinear (newTex, imgWidth, imgHeight);
 			paintingBaseImg [i] = newTex;
 			Debug.Log (paintingBaseImg [i].width + " / " + paintingBaseImg [i].height);
 		}
 	}
 
 	/// <summary>
-	/// Builds a fresh copy of picture imgNo from its original, discarding what was painted on the
-	/// previous copy.
+	/// Builds a fresh screen-sized copy of picture imgNo from its original, discarding what was
+	/// painted on the previous copy; the original stays as it is.
 	/// </summary>
 	private void ResizingBaseTextureAgain(int imgNo){
 		newTex = Instantiate (paintingBaseImgOriginal[imgNo]);
-		TextureScale.Bilinear (paintingBaseImgOriginal[imgNo], imgWidth, imgHeight);
+		TextureScale.Bilinear (newTex, imgWidth, imgHeight);
 		paintingBaseImg[imgNo] = newTex;
 		baseTextureToPaint = paintingBaseImg [imgNo];
 	}

@@ -34,14 +34,14 @@ public class spriteColorFillLatest : MonoBehaviour {
 			GetComponent<SpriteRenderer>().enabled = true;
 
 			// With mixing on, the eraser still wins over the mixed colour, and a clear
-			// selectedColor leaves the fill unchanged.
+			// mixedColor leaves the fill unchanged.
 			if(scriptColouringLatest.colorMixed)
 			{
 				if(scriptColouringLatest.eraserSelected)
 				{
 					GetComponent<SpriteRenderer>().color = Color.white;
 				}
-				else if(scriptColouringLatest.selectedColor != Color.clear)
+				else if(scriptColouringLatest.mixedColor != Color.clear)
 				{
 					GetComponent<SpriteRenderer>().color = scriptColouringLatest.mixedColor;
 				}
