@@ -67,6 +67,8 @@ public static class Player
 
 	/// A uGUI button's OnClick: calls METHOD on the object's component that has it, with ARG
 	/// as a number, a string, or the component of the object so named that the method takes.
+	/// Where no component has such a method, sets the public field so named to ARG, as the
+	/// game's other scripts would.
 	static void Send(string objectName, string method, string arg)
 	{
 		GameObject go = Engine.AllObjects().FirstOrDefault(g => g.name == objectName && g.activeInHierarchy) ?? Engine.AllObjects().FirstOrDefault(g => g.name == objectName);
@@ -87,7 +89,14 @@ public static class Player
 			if (r is System.Collections.IEnumerator e) m.StartCoroutine(e);
 			return;
 		}
-		Engine.Log("send: " + objectName + " has no method " + method);
+		foreach (MonoBehaviour m in go.GetComponents<MonoBehaviour>())
+		{
+			FieldInfo f = m.GetType().GetField(method);
+			if (f == null || arg == null) continue;
+			f.SetValue(m, Convert.ChangeType(arg, f.FieldType, CultureInfo.InvariantCulture));
+			return;
+		}
+		Engine.Log("send: " + objectName + " has no method or field " + method);
 	}
 
 	/// What `show` prints: the scene, active objects with their state, IMGUI text and the sounds playing.
@@ -101,7 +110,8 @@ public static class Player
 			if (go.GetComponent<Camera>() != null) continue;
 			sb.Append("  " + go.name + " at " + go.transform.position);
 			if (cam != null) { Vector3 s = cam.WorldToScreenPoint(go.transform.position); sb.Append(" screen (" + s.x.ToString("F0", CultureInfo.InvariantCulture) + ", " + s.y.ToString("F0", CultureInfo.InvariantCulture) + ")"); }
-			if (go.transform.localScale != Vector3.one) sb.Append(" scale " + go.transform.localScale);
+			Vector3 sc = go.transform.localScale;
+			if (sc != Vector3.one) sb.Append(string.Format(CultureInfo.InvariantCulture, " scale ({0:0.##}, {1:0.##}, {2:0.##})", sc.x, sc.y, sc.z));
 			float turn = go.transform.eulerAngles.z;
 			if (Mathf.Abs(turn) > 0.01f && Mathf.Abs(turn - 360) > 0.01f) sb.Append(" turned " + turn.ToString("F0", CultureInfo.InvariantCulture));
 			SpriteRenderer sr = go.GetComponent<SpriteRenderer>();

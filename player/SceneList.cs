@@ -19,6 +19,7 @@ public static class SceneList
 		Engine.Scenes["ArjunaQuiz"] = QuizScene.Build;
 		Engine.Scenes["storeScene"] = StoreScene.Build;
 		Engine.Scenes["ArjunaColouring"] = ColouringScene.Build;
+		Engine.Scenes["PuzzleKrishna"] = PuzzleScene.Build;
 		for (int i = 1; i <= 19; i++) { int n = i; Engine.Scenes["StoryPart" + n] = () => StoryScenes.StoryPart(n); }
 	}
 }
