@@ -20,6 +20,7 @@ public static class SceneList
 		Engine.Scenes["storeScene"] = StoreScene.Build;
 		Engine.Scenes["ArjunaColouring"] = ColouringScene.Build;
 		Engine.Scenes["PuzzleKrishna"] = PuzzleScene.Build;
+		Engine.Scenes["Small3D"] = Small3DScene.Build;
 		for (int i = 1; i <= 19; i++) { int n = i; Engine.Scenes["StoryPart" + n] = () => StoryScenes.StoryPart(n); }
 	}
 }

@@ -358,7 +358,7 @@ namespace UnityEngine
 		{
 			this.deviceName = deviceName; width = requestedWidth; height = requestedHeight; this.requestedFPS = requestedFPS;
 		}
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		public void Play() { isPlaying = true; Engine.Log("webcam: " + deviceName + " playing " + width + "x" + height + " at " + requestedFPS + " fps"); }
+		public void Stop() { if (isPlaying) Engine.Log("webcam: " + deviceName + " stopped"); isPlaying = false; }
 	}
 }
