@@ -21,6 +21,7 @@ public static class SceneList
 		Engine.Scenes["ArjunaColouring"] = ColouringScene.Build;
 		Engine.Scenes["PuzzleKrishna"] = PuzzleScene.Build;
 		Engine.Scenes["Small3D"] = Small3DScene.Build;
+		Engine.Scenes["ArjunaDressup"] = DressupScene.Build;
 		for (int i = 1; i <= 19; i++) { int n = i; Engine.Scenes["StoryPart" + n] = () => StoryScenes.StoryPart(n); }
 	}
 }

@@ -81,10 +81,10 @@ public partial class Dress_Script : MonoBehaviour {
 		allKreedamDefaultposition = new Vector3[p_gameobject_kireedam.Length];
 		allBangles_left_handDefaultposition = new Vector3[p_gameobject_bangles_left_hand.Length];
 		allBangles_right_handDefaultposition = new Vector3[p_gameobject_bangles_right_hand.Length];
-		allLeft_legDefaultposition = new Vector3[p_gameobject_belt.Length];
-		allRight_legDefaultposition = new Vector3[p_gameobject_left_ear.Length];
-		allLeft_wristDefaultposition = new Vector3[p_gameobject_belt.Length];
-		allRight_wristDefaultposition = new Vector3[p_gameobject_left_ear.Length];
+		allLeft_legDefaultposition = new Vector3[p_gameobject_left_leg.Length];
+		allRight_legDefaultposition = new Vector3[p_gameobject_right_leg.Length];
+		allLeft_wristDefaultposition = new Vector3[p_gameobject_left_wrist.Length];
+		allRight_wristDefaultposition = new Vector3[p_gameobject_right_wrist.Length];
 		allBeltDefaultposition = new Vector3[p_gameobject_belt.Length];
 		allLeft_earDefaultposition = new Vector3[p_gameobject_left_ear.Length];
 		allRight_earDefaultposition = new Vector3[p_gameobject_right_ear.Length];
@@ -109,20 +109,20 @@ public partial class Dress_Script : MonoBehaviour {
 			allBangles_right_handDefaultposition [i] = p_gameobject_bangles_right_hand [i].GetComponent<Transform> ().position;
 		}
 
-		for (int i = 0; i < p_gameobject_belt.Length; i++) {
-			allLeft_legDefaultposition [i] = p_gameobject_belt [i].GetComponent<Transform> ().position;
+		for (int i = 0; i < p_gameobject_left_leg.Length; i++) {
+			allLeft_legDefaultposition [i] = p_gameobject_left_leg [i].GetComponent<Transform> ().position;
 		}
 
-		for (int i = 0; i < p_gameobject_left_ear.Length; i++) {
-			allRight_legDefaultposition [i] = p_gameobject_left_ear [i].GetComponent<Transform> ().position;
+		for (int i = 0; i < p_gameobject_right_leg.Length; i++) {
+			allRight_legDefaultposition [i] = p_gameobject_right_leg [i].GetComponent<Transform> ().position;
 		}
 			
-		for (int i = 0; i < p_gameobject_belt.Length; i++) {
-			allLeft_wristDefaultposition [i] = p_gameobject_belt [i].GetComponent<Transform> ().position;
+		for (int i = 0; i < p_gameobject_left_wrist.Length; i++) {
+			allLeft_wristDefaultposition [i] = p_gameobject_left_wrist [i].GetComponent<Transform> ().position;
 		}
 
-		for (int i = 0; i < p_gameobject_left_ear.Length; i++) {
-			allRight_wristDefaultposition [i] = p_gameobject_left_ear [i].GetComponent<Transform> ().position;
+		for (int i = 0; i < p_gameobject_right_wrist.Length; i++) {
+			allRight_wristDefaultposition [i] = p_gameobject_right_wrist [i].GetComponent<Transform> ().position;
 		}
 
 		for (int i = 0; i < p_gameobject_belt.Length; i++) {
@@ -267,8 +267,8 @@ public partial class Dress_Script : MonoBehaviour {
 			p_quaternion_dress_bangles_right_hand_rotation [i] = p_transform_dress_bangles_right_hand [i].rotation;
 
 		}
-		// The leg and wrist targets use their own transform arrays here. The item-side arrays
-		// above are sized and filled from other item groups.
+		// The leg and wrist targets use their own transform arrays here, as the item-side arrays
+		// above use their own objects.
 		for (int i = 0; i < p_transform_dress_left_leg.Length; i++) {
 			p_vector_dress_left_leg [i] = p_transform_dress_left_leg [i].position;
 			p_vector_dress_left_leg_scale [i] = p_transform_dress_left_leg [i].localScale;

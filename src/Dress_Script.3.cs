@@ -170,8 +170,7 @@ public partial class Dress_Script : MonoBehaviour {
 			{
 				p_transform_dress_object[i].position = p_transform_dress_object_first_postion[i].position;
 			}
-			// Only nine of the single piece objects get a stored default position. The bangles,
-			// leg and wrist objects keep wherever they were left.
+			// Every single piece object goes back to its stored default position.
 			fluteGObj.GetComponent<Transform>().position = fluteDefaultposition;
 			kireedamGObj.GetComponent<Transform>().position = kireedamDefaultposition;
 			beltGObj.GetComponent<Transform>().position = beltDefaultposition;
@@ -181,6 +180,12 @@ public partial class Dress_Script : MonoBehaviour {
 			poomalaGObj.GetComponent<Transform>().position = poomalaDefaultposition;
 			shawlGObj.GetComponent<Transform>().position = shawlDefaultposition;
 			pijamaGObj.GetComponent<Transform>().position = pijamaDefaultposition;
+			bangles_left_handGObj.GetComponent<Transform>().position = bangles_left_handDefaultposition;
+			bangles_right_handGObj.GetComponent<Transform>().position = bangles_right_handDefaultposition;
+			left_legGObj.GetComponent<Transform>().position = left_legDefaultposition;
+			right_legGObj.GetComponent<Transform>().position = right_legDefaultposition;
+			left_wristGObj.GetComponent<Transform>().position = left_wristDefaultposition;
+			right_wristGObj.GetComponent<Transform>().position = right_wristDefaultposition;
 			
 			// Both the selected flags and the "already" flags below are cleared, so a piece can be
 			// picked again after the reset.
@@ -201,7 +206,7 @@ public partial class Dress_Script : MonoBehaviour {
 			p_bool_pijama = false;
 
 			// Each all...Defaultposition array is indexed by the length of its game-object array,
-			// so it must be at least that long. Bangles, legs and wrists have no such loop.
+			// so it must be at least that long.
 			for (int i = 0; i < p_gameobject_flute.Length; i++) 
 			{
 				p_gameobject_flute[i].GetComponent<Transform>().position = allFluteDefaultposition[i];
@@ -245,6 +250,30 @@ public partial class Dress_Script : MonoBehaviour {
 			for (int i = 0; i < p_gameobject_pijama.Length; i++) 
 			{
 				p_gameobject_pijama[i].GetComponent<Transform>().position = allPijamaDefaultposition[i];
+			}
+			for (int i = 0; i < p_gameobject_bangles_left_hand.Length; i++) 
+			{
+				p_gameobject_bangles_left_hand[i].GetComponent<Transform>().position = allBangles_left_handDefaultposition[i];
+			}
+			for (int i = 0; i < p_gameobject_bangles_right_hand.Length; i++) 
+			{
+				p_gameobject_bangles_right_hand[i].GetComponent<Transform>().position = allBangles_right_handDefaultposition[i];
+			}
+			for (int i = 0; i < p_gameobject_left_leg.Length; i++) 
+			{
+				p_gameobject_left_leg[i].GetComponent<Transform>().position = allLeft_legDefaultposition[i];
+			}
+			for (int i = 0; i < p_gameobject_right_leg.Length; i++) 
+			{
+				p_gameobject_right_leg[i].GetComponent<Transform>().position = allRight_legDefaultposition[i];
+			}
+			for (int i = 0; i < p_gameobject_left_wrist.Length; i++) 
+			{
+				p_gameobject_left_wrist[i].GetComponent<Transform>().position = allLeft_wristDefaultposition[i];
+			}
+			for (int i = 0; i < p_gameobject_right_wrist.Length; i++) 
+			{
+				p_gameobject_right_wrist[i].GetComponent<Transform>().position = allRight_wristDefaultposition[i];
 			}
 
 			p_bool_flute_selected_already = false;
