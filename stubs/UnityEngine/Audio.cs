@@ -39,8 +39,8 @@ namespace UnityEngine
 	{
 		static readonly List<AudioSource> all = new List<AudioSource>();
 		public AudioClip clip;
-		public bool loop, mute, playOnAwake, ignoreListenerPause;
-		public float volume = 1, pitch = 1;
+		public bool loop;
+		public float volume = 1;
 		bool playing, paused;
 		float _time;
 		public AudioSource() { all.Add(this); }
@@ -54,19 +54,16 @@ namespace UnityEngine
 			playing = true; paused = false; _time = 0;
 			Engine.Log("sound: " + clip.name + " (" + name + ")");
 		}
-		public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { if (c != null) Engine.Log("sound: " + c.name + " (" + name + ", one shot)"); }
 		public void Stop() { playing = false; paused = false; _time = 0; }
 		public void Pause() { if (playing) paused = true; }
-		public void UnPause() { paused = false; }
 		internal static IEnumerable<AudioSource> Playing() { all.RemoveAll(a => a.destroyed); return all.Where(a => a.isPlaying && a.gameObject != null).ToArray(); }
 		internal static void AdvanceAll(float dt)
 		{
 			foreach (AudioSource a in Playing())
 			{
 				if (!a.gameObject.activeInHierarchy || !a.enabled) { a.Stop(); continue; }
-				if (AudioListener.pause && !a.ignoreListenerPause) continue;
-				a._time += dt * a.pitch;
+				if (AudioListener.pause) continue;
+				a._time += dt;
 				if (a._time >= a.clip.length) { if (a.loop && a.clip.length > 0) a._time %= a.clip.length; else a.Stop(); }
 			}
 		}
@@ -75,27 +72,20 @@ namespace UnityEngine
 	public class AudioListener : Behaviour
 	{
 		public static bool pause;
-		public static float volume = 1;
 	}
 
 	public static class Microphone
 	{
 		static AudioClip recording;
-		static float started;
 		public static string[] devices { get { return new[] { "Built-in Microphone" }; } }
 		/// A silent clip of the asked length and rate (no device here).
 		public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
 		{
 			recording = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
-			started = Time.unscaledTime;
 			Engine.Log("microphone: recording " + lengthSec + " s at " + frequency + " Hz");
 			return recording;
 		}
 		public static void End(string deviceName) { if (recording != null) Engine.Log("microphone: stopped"); recording = null; }
 		public static bool IsRecording(string deviceName) { return recording != null; }
-		public static int GetPosition(string deviceName)
-		{
-			return recording == null ? 0 : Math.Min(recording.samples, (int)((Time.unscaledTime - started) * recording.frequency));
-		}
 	}
 }

@@ -42,7 +42,7 @@ namespace UnityEngine
 		{
 			if (!additive)
 			{
-				foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.transform.root.gameObject.keep).ToArray()) go.DestroyNow();
+				foreach (GameObject go in objects.Where(g => g.transform.parent == null).ToArray()) go.DestroyNow();
 				coroutines.RemoveAll(c => c.owner.gameObject.destroyed);
 				invokes.RemoveAll(i => i.owner.gameObject.destroyed);
 				Application.loadedLevelName = name;

@@ -30,7 +30,6 @@ namespace UnityEngine
 	{
 		public static bool enabled = true;
 		public static GUISkin skin = new GUISkin();
-		public static Color color = Color.white;
 		/// What the frame's OnGUI calls drew, one line a call.
 		public static readonly List<string> Screen = new List<string>();
 		internal static void ResetFrame() { Screen.Clear(); enabled = true; }
@@ -54,8 +53,6 @@ namespace UnityEngine
 		public static void Box(Rect r, string text) { Box(r, text, skin.box); }
 		public static void Box(Rect r, string text, GUIStyle style) { Screen.Add(Describe("box", r, text, style)); }
 		public static void Box(Rect r, Texture image, GUIStyle style) { Screen.Add(Describe("box", r, image == null ? "" : image.name, style)); }
-		public static void Label(Rect r, string text) { Label(r, text, skin.label); }
-		public static void Label(Rect r, string text, GUIStyle style) { Screen.Add(Describe("label", r, text, style)); }
 		public static void DrawTexture(Rect r, Texture image) { Screen.Add(Describe("texture", r, image == null ? "" : image.name, null)); }
 	}
 }

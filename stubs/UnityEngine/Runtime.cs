@@ -15,7 +15,6 @@ namespace UnityEngine
 		public static float unscaledTime { get; private set; }
 		public static float deltaTime { get { return Engine.FrameTime * timeScale; } }
 		public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
 		internal static float unscaledStep { get { return Engine.FrameTime; } }
 		internal static void Advance() { time += deltaTime; unscaledTime += Engine.FrameTime; }
 		internal static void Reset() { time = 0; unscaledTime = 0; timeScale = 1; }
@@ -56,7 +55,6 @@ namespace UnityEngine
 		public static Resolution currentResolution { get { return new Resolution { width = width, height = height }; } }
 	}
 
-	public enum RuntimePlatform { OSXEditor, WindowsEditor, LinuxPlayer, IPhonePlayer, Android }
 	public enum UserAuthorization { WebCam, Microphone }
 
 	public static class Application
@@ -64,7 +62,6 @@ namespace UnityEngine
 		public static string loadedLevelName { get; internal set; }
 		public static bool isEditor { get { return false; } }
 		public static bool runInBackground;
-		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
 		public static string dataPath { get { return AppContext.BaseDirectory; } }
 		public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "game-data");
 		public static bool quit { get; private set; }
@@ -78,7 +75,6 @@ namespace UnityEngine
 		public static void OpenURL(string url) { Engine.Log("open URL: " + url); }
 		public static void Quit() { quit = true; Engine.Log("quit"); }
 		public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { return new AsyncOperation { isDone = true }; }
-		public static bool HasUserAuthorization(UserAuthorization mode) { return true; }
 	}
 
 	public static class Debug
@@ -133,11 +129,7 @@ namespace UnityEngine
 			}
 		}
 		public static string GetString(string key, string fallback = "") { string v; return Values.TryGetValue(key, out v) ? v : fallback; }
-		public static int GetInt(string key, int fallback = 0) { int v; return int.TryParse(GetString(key, null), out v) ? v : fallback; }
 		public static void SetString(string key, string value) { Values[key] = value; Save(); }
-		public static void SetInt(string key, int value) { SetString(key, value.ToString()); }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteAll() { Values.Clear(); Save(); }
 		public static void Save()
 		{
 			Directory.CreateDirectory(Application.persistentDataPath);
@@ -167,8 +159,6 @@ namespace UnityEngine
 		/// The frame loop waits for the answer (five seconds at most), so it comes in the next frame.
 		public bool isDone { get { Wait(); return true; } }
 		public byte[] bytes { get { Wait(); return task.Status == System.Threading.Tasks.TaskStatus.RanToCompletion ? task.Result : new byte[0]; } }
-		public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
-		public string error { get { Wait(); return task.Status == System.Threading.Tasks.TaskStatus.RanToCompletion ? null : (task.Exception?.InnerException?.Message ?? "failed"); } }
 		void Wait() { try { task.Wait(); } catch (AggregateException) { } }
 		public void Dispose() { }
 	}

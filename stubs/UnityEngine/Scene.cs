@@ -14,9 +14,8 @@ namespace UnityEngine
 		public float orthographicSize = 5;
 		public Color backgroundColor = Color.black;
 		public RenderTexture targetTexture;
-		public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera")) ?? FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled); } }
+		public static Camera main { get { return FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.tag == "MainCamera") ?? FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled); } }
 		public int pixelWidth { get { return Screen.width; } }
-		public int pixelHeight { get { return Screen.height; } }
 		public float aspect { get { return (float)Screen.width / Screen.height; } }
 		public void Render() { }
 		public Vector3 ScreenToWorldPoint(Vector3 p)
@@ -59,7 +58,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 		internal bool Intersect(Ray ray, out float distance)
 		{
@@ -98,7 +96,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public int sortingOrder;
-		public string sortingLayerName = "Default";
 		Material _material;
 		public Material material { get { return _material ?? (_material = new Material()); } set { _material = value; } }
 		public virtual Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
@@ -110,7 +107,6 @@ namespace UnityEngine
 	{
 		public Sprite sprite;
 		public Color color = Color.white;
-		public bool flipX;
 		public override Bounds bounds
 		{
 			get { Vector3 s = transform.lossyScale; Vector2 size = sprite == null ? Vector2.zero : sprite.size; return new Bounds(transform.position, new Vector3(size.x * s.x, size.y * s.y, 0)); }
@@ -123,7 +119,6 @@ namespace UnityEngine
 		public Rect rect { get; private set; }
 		public float pixelsPerUnit { get; private set; }
 		internal Vector2 size { get { return new Vector2(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit); } }
-		public Bounds bounds { get { return new Bounds(Vector3.zero, size); } }
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100)
 		{
 			return new Sprite { texture = texture, rect = rect, pixelsPerUnit = pixelsPerUnit, name = texture == null ? "sprite" : texture.name };
@@ -260,7 +255,6 @@ namespace UnityEngine
 	{
 		public string text { get; private set; }
 		public TextAsset(string text) { this.text = text; }
-		public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
 	}
 
 	public class Font : Object { }
@@ -268,7 +262,6 @@ namespace UnityEngine
 	public class Light : Behaviour
 	{
 		public Color color = Color.white;
-		public float intensity = 1, range = 10;
 	}
 
 	public class ParticleSystem : Component
@@ -279,7 +272,6 @@ namespace UnityEngine
 		public int emitted;
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public void Clear() { emitted = 0; }
 		public void Emit(int count) { emitted += count; Engine.Log("particles: " + name + " emits " + count); }
 	}
 

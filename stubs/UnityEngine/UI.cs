@@ -9,14 +9,7 @@ namespace UnityEngine.Events
 	{
 		readonly List<Action<T>> listeners = new List<Action<T>>();
 		public void AddListener(Action<T> a) { listeners.Add(a); }
-		public void RemoveAllListeners() { listeners.Clear(); }
 		public void Invoke(T value) { foreach (Action<T> a in listeners.ToArray()) a(value); }
-	}
-	public class UnityEvent
-	{
-		readonly List<Action> listeners = new List<Action>();
-		public void AddListener(Action a) { listeners.Add(a); }
-		public void Invoke() { foreach (Action a in listeners.ToArray()) a(); }
 	}
 }
 
@@ -24,8 +17,7 @@ namespace UnityEngine
 {
 	public class RectTransform : Component
 	{
-		public Vector2 anchoredPosition, sizeDelta;
-		public Vector3 localPosition { get { return transform.localPosition; } set { transform.localPosition = value; } }
+		public Vector2 sizeDelta;
 	}
 }
 
@@ -46,14 +38,8 @@ namespace UnityEngine.UI
 	public class Image : Graphic
 	{
 		public Sprite sprite;
-		public float fillAmount = 1;
 	}
 
-	public class Button : MonoBehaviour
-	{
-		public bool interactable = true;
-		public Events.UnityEvent onClick = new Events.UnityEvent();
-	}
 
 	/// A press or drag inside screenRect (screen pixels, origin bottom-left) sets the value by x.
 	public class Slider : MonoBehaviour
@@ -61,7 +47,6 @@ namespace UnityEngine.UI
 		public Rect screenRect = new Rect(0, 0, 0, 0);
 		float _value;
 		public float minValue = 0, maxValue = 1;
-		public bool interactable = true;
 		public Events.UnityEvent<float> onValueChanged = new Events.UnityEvent<float>();
 		public float value
 		{
@@ -70,7 +55,7 @@ namespace UnityEngine.UI
 		}
 		void Update()
 		{
-			if (interactable && Input.GetMouseButton(0) && screenRect.Contains(Input.mousePosition))
+			if (Input.GetMouseButton(0) && screenRect.Contains(Input.mousePosition))
 				value = minValue + (Input.mousePosition.x - screenRect.x) / screenRect.width * (maxValue - minValue);
 		}
 	}
