@@ -155,6 +155,13 @@ public class SceneOpenerTests
 		Game.Do("up");
 		Assert.Equal("ArjunaPuzzle", Application.loadedLevelName);
 
+		Game.Start("MenuGames");
+		ActivitySelection selection = Game.Find<ActivitySelection>();
+		selection.playAudio(Make.Clip("Pick"));
+		Assert.True(Game.Logged("sound: Pick (GameSelectionAudio)"));
+		Game.Do("send ActivitySelection openScene ArjunaColouring");
+		Assert.Equal("ArjunaColouring", Application.loadedLevelName);
+
 		Game.Start("Loading");
 		Assert.Equal("Home", Application.loadedLevelName);
 
