@@ -172,8 +172,6 @@ namespace UnityEngine
 		}
 
 		internal static void Invoke(MonoBehaviour owner, string method, float t) { invokes.Add((owner, method, Time.time + t)); }
-		internal static void CancelInvoke(MonoBehaviour owner, string method) { invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method)); }
-		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(i => i.owner == owner && i.method == method); }
 		internal static void ScheduleDestroy(Object obj, float t) { destroys.Add((obj, Time.time + t)); }
 
 		internal static void RequestLoad(string name, bool additive, AsyncOperation op) { loads.Add((name, additive, op)); }

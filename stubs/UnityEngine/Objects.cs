@@ -295,7 +295,7 @@ namespace UnityEngine
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
 	public sealed class Coroutine : YieldInstruction
 	{
-		internal MonoBehaviour owner; internal IEnumerator routine; internal string method; internal bool done;
+		internal MonoBehaviour owner; internal IEnumerator routine; internal bool done;
 		internal Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal Func<bool> waiting;
 	}

@@ -166,12 +166,6 @@ namespace UnityEngine
 		public void SetPixels(Color[] colors, int miplevel = 0) { Array.Copy(colors, mips[miplevel], Math.Min(colors.Length, mips[miplevel].Length)); }
 		public Color GetPixel(int x, int y) { x = Mathf.Clamp(x, 0, width - 1); y = Mathf.Clamp(y, 0, height - 1); return mips[0][y * width + x]; }
 		public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) mips[0][y * width + x] = c; }
-		public Color[] GetPixels(int x, int y, int w, int h)
-		{
-			Color[] r = new Color[w * h];
-			for (int j = 0; j < h; j++) for (int i = 0; i < w; i++) r[j * w + i] = GetPixel(x + i, y + j);
-			return r;
-		}
 		public void Apply() { }
 		public void Apply(bool updateMipmaps) { }
 		public bool Resize(int w, int h) { Allocate(w, h, mips.Length > 1); return true; }
