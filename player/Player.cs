@@ -71,7 +71,8 @@ public static class Player
 	/// game's other scripts would.
 	static void Send(string objectName, string method, string arg)
 	{
-		GameObject go = Engine.AllObjects().FirstOrDefault(g => g.name == objectName && g.activeInHierarchy) ?? Engine.AllObjects().FirstOrDefault(g => g.name == objectName);
+		Func<string, GameObject> named = n => Engine.AllObjects().FirstOrDefault(g => g.name == n && g.activeInHierarchy) ?? Engine.AllObjects().FirstOrDefault(g => g.name == n);
+		GameObject go = named(objectName);
 		if (go == null) { Engine.Log("send: no object " + objectName); return; }
 		foreach (MonoBehaviour m in go.GetComponents<MonoBehaviour>())
 		{
@@ -81,8 +82,7 @@ public static class Player
 			if (arg != null)
 			{
 				Type t = mi.GetParameters()[0].ParameterType;
-				if (typeof(Component).IsAssignableFrom(t)) { GameObject o = Engine.AllObjects().FirstOrDefault(g => g.name == arg); args = new object[] { o == null ? null : o.GetComponent(t) }; }
-				else if (typeof(GameObject) == t) args = new object[] { Engine.AllObjects().FirstOrDefault(g => g.name == arg) };
+				if (typeof(Component).IsAssignableFrom(t)) { GameObject o = named(arg); args = new object[] { o == null ? null : o.GetComponent(t) }; }
 				else args = new object[] { Convert.ChangeType(arg, t, CultureInfo.InvariantCulture) };
 			}
 			object r = mi.Invoke(m, args);
