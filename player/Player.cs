@@ -31,8 +31,19 @@ public static class Player
 		Engine.Step();
 	}
 
-	/// Runs one command; false for quit.
+	/// Runs one command; false for quit. A command that fails is logged in one line, and the next is read.
 	public static bool Execute(string line)
+	{
+		try { return Run(line); }
+		catch (Exception e)
+		{
+			Exception cause = e is TargetInvocationException && e.InnerException != null ? e.InnerException : e;
+			Engine.Log("error: " + line.Trim() + ": " + cause.GetType().Name + ": " + cause.Message);
+			return !Application.quit;
+		}
+	}
+
+	static bool Run(string line)
 	{
 		string[] a = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 		if (a.Length == 0) return true;
@@ -66,7 +77,8 @@ public static class Player
 	}
 
 	/// A uGUI button's OnClick: calls METHOD on the object's component that has it, with ARG
-	/// as a number, a string, or the component of the object so named that the method takes.
+	/// as a number, a string, the component of the object so named that the method takes, or,
+	/// for an asset (AudioClip, Sprite, Texture2D), the file so named in src/Resources.
 	/// Where no component has such a method, sets the public field so named to ARG, as the
 	/// game's other scripts would.
 	static void Send(string objectName, string method, string arg)
@@ -83,6 +95,12 @@ public static class Player
 			{
 				Type t = mi.GetParameters()[0].ParameterType;
 				if (typeof(Component).IsAssignableFrom(t)) { GameObject o = named(arg); args = new object[] { o == null ? null : o.GetComponent(t) }; }
+				else if (typeof(UnityEngine.Object).IsAssignableFrom(t))
+				{
+					UnityEngine.Object asset = Resources.Load(arg, t);
+					if (asset == null) { Engine.Log("send: no " + t.Name + " " + arg + " in Resources"); return; }
+					args = new object[] { asset };
+				}
 				else args = new object[] { Convert.ChangeType(arg, t, CultureInfo.InvariantCulture) };
 			}
 			object r = mi.Invoke(m, args);
@@ -99,12 +117,14 @@ public static class Player
 		Engine.Log("send: " + objectName + " has no method or field " + method);
 	}
 
-	/// What `show` prints: the scene, active objects with their state, IMGUI text and the sounds playing.
+	/// What `show` prints: the scene, the camera's background, active objects with their state (a painted
+	/// texture as its size and most frequent colours), IMGUI text and the sounds playing.
 	public static string Screen()
 	{
 		System.Text.StringBuilder sb = new System.Text.StringBuilder();
 		sb.AppendLine("scene " + Application.loadedLevelName + ", time " + Time.time.ToString("F2", CultureInfo.InvariantCulture) + (Time.timeScale == 0 ? " (frozen)" : "") + (AudioListener.pause ? ", audio paused" : ""));
 		Camera cam = Camera.main;
+		if (cam != null) sb.AppendLine("  camera background " + cam.backgroundColor);
 		foreach (GameObject go in Engine.ActiveObjects())
 		{
 			if (go.GetComponent<Camera>() != null) continue;
@@ -116,6 +136,9 @@ public static class Player
 			if (Mathf.Abs(turn) > 0.01f && Mathf.Abs(turn - 360) > 0.01f) sb.Append(" turned " + turn.ToString("F0", CultureInfo.InvariantCulture));
 			SpriteRenderer sr = go.GetComponent<SpriteRenderer>();
 			if (sr != null) sb.Append(" sprite " + (sr.sprite == null ? "none" : sr.sprite.name) + (sr.color != Color.white ? " " + sr.color : "") + (sr.enabled ? "" : " hidden") + (sr.sortingOrder != 0 ? " order " + sr.sortingOrder : ""));
+			Renderer rd = go.GetComponent<Renderer>();
+			Texture2D tex = rd == null ? null : rd.material.mainTexture as Texture2D;
+			if (tex != null) sb.Append(" texture " + tex.width + "x" + tex.height + " " + string.Join(", ", tex.GetPixels().GroupBy(c => c.ToString()).OrderByDescending(g => g.Count()).Take(3).Select(g => g.Key + " x" + g.Count())));
 			Image im = go.GetComponent<Image>();
 			if (im != null) sb.Append(" image " + (im.sprite == null ? "none" : im.sprite.name) + (im.color != Color.white ? " " + im.color : ""));
 			Text tx = go.GetComponent<Text>();

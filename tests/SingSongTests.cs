@@ -109,6 +109,9 @@ public class SingSongTests
 		Assert.Equal(20 * 8000 * 2, BitConverter.ToInt32(wav, 40));
 		Game.Do("send SingSong StopPlaying");
 		Assert.False(Song.GetComponent<AudioSource>().isPlaying);
+		Game.Do("tap 205 652.8", "wait 0.2");
+		Assert.False(Song.recorderSource.isPlaying);
+		Assert.True(Song.GetComponent<AudioSource>().isPlaying);
 	}
 
 	[Fact]

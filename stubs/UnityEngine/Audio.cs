@@ -38,7 +38,9 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		static readonly List<AudioSource> all = new List<AudioSource>();
-		public AudioClip clip;
+		AudioClip _clip;
+		/// Replacing the clip stops the source, as in Unity; Play then starts the new clip from its beginning.
+		public AudioClip clip { get { return _clip; } set { if (value != _clip) Stop(); _clip = value; } }
 		public bool loop;
 		public float volume = 1;
 		bool playing, paused;

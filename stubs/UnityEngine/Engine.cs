@@ -248,10 +248,10 @@ namespace UnityEngine
 				if (m.enabled && m.awoken) Send(m, method, null);
 		}
 
-		/// The active objects, as the player's `show` prints them.
 		/// Takes an object out of the scene, as a prefab asset is: only its Instantiate copies take part.
 		public static GameObject Prefab(GameObject go) { foreach (Transform t in go.transform.SelfAndDescendants()) objects.Remove(t.gameObject); return go; }
 		public static IEnumerable<GameObject> AllObjects() { return objects.ToArray(); }
+		/// The active objects, as the player's `show` prints them.
 		public static IEnumerable<GameObject> ActiveObjects() { return objects.Where(g => g.activeInHierarchy).ToArray(); }
 	}
 }

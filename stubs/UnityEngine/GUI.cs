@@ -39,7 +39,9 @@ namespace UnityEngine
 		{
 			string label = string.IsNullOrEmpty(text) ? (style == null || style.name == "" ? "" : "[" + style.name + "]") : "\"" + text + "\"";
 			string colour = style == null || style.normal.textColor == Color.black ? "" : " " + style.normal.textColor;
-			return kind + " " + label + " at " + r + colour + (enabled ? "" : " (disabled)");
+			// Printed in the coordinates `tap` takes: the origin at the bottom left.
+			Rect shown = new Rect(r.x, UnityEngine.Screen.height - r.y - r.height, r.width, r.height);
+			return kind + " " + label + " at " + shown + colour + (enabled ? "" : " (disabled)");
 		}
 
 		public static bool Button(Rect r, string text) { return Button(r, text, skin.button); }
