@@ -108,7 +108,7 @@ public class AccessAllGames : MonoBehaviour {
 	
 	public void initiatePurchase(string itemId)
 	{
-		new GameObject("inappInitializeAndVerify").AddComponent<inappInitializeAndVerify>().triggerPurchase(itemId);
+		FindObjectOfType<inappInitializeAndVerify>().triggerPurchase(itemId);
 		StartCoroutine(checkForPurchaseCallBack(itemId));
 	}
 

@@ -220,7 +220,7 @@ public partial class Dress_Script : MonoBehaviour {
 	}
 
 	public void initiatePurchase(string itemId) {
-		new GameObject("inappInitializeAndVerify").AddComponent<inappInitializeAndVerify>().triggerPurchase(itemId);
+		FindObjectOfType<inappInitializeAndVerify>().triggerPurchase(itemId);
 		StartCoroutine(checkForPurchaseCallBack(itemId));
 	}
 

@@ -2696,7 +2696,7 @@ public class Quiz : MonoBehaviour {
 	}
 
 	public void initiatePurchase(string itemId){
-		new GameObject("inappInitializeAndVerify").AddComponent<inappInitializeAndVerify>().triggerPurchase(itemId);
+		FindObjectOfType<inappInitializeAndVerify>().triggerPurchase(itemId);
 		StartCoroutine(checkForPurchaseCallBack(itemId));
 	}
 

@@ -1014,7 +1014,7 @@ public class SingSongController : MonoBehaviour
 
     public void initiatePurchase(string itemId)
     {
-        new GameObject("inappInitializeAndVerify").AddComponent<inappInitializeAndVerify>().triggerPurchase(itemId);
+        FindObjectOfType<inappInitializeAndVerify>().triggerPurchase(itemId);
         StartCoroutine(checkForPurchaseCallBack(itemId));
     }
 

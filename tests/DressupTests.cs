@@ -76,6 +76,9 @@ public class DressupTests
 		Assert.True(D.p_gameobject_dress_object[12].activeSelf);
 		Assert.False(D.p_gameobject_dress_object[0].activeSelf);
 
+		Game.Do("send Dress poomaalaSelection", "tap 460 54", "wait 2.5", "send Dress valakalSelection", "wait 1.2", "down 566 279", "move 450 350", "move 358 415", "up");
+		Assert.Equal("05_Right-Wrist", D.p_spriterenderer_dress_up_objects_krishana[7].sprite.name);
+
 		Game.Do("send Dress ResetGameplay");
 		Assert.Equal("KrishnaDefault", D.p_spriterenderer_dress_up_objects_krishana[0].sprite.name);
 		Assert.Equal(0, O("KrishnaPlace_flute").GetComponent<SpriteRenderer>().color.a);

@@ -80,8 +80,12 @@ public class StoreTests
 		{
 			Game.Do("wait 0.1", "send AccessAllGames initiatePurchase FULL_VERSION_PACK", "wait 0.1");
 			Assert.True(Game.Logged("billing: purchase of FULL_VERSION_PACK not completed"));
+			Application.LoadLevel("ArjunaQuiz");
+			Game.Do("wait 0.1", "send Quiz playPauseGameplay", "send Quiz initiatePurchase FULL_VERSION_PACK", "wait 0.1");
+			Assert.Equal(2, Game.Count("billing: purchase of FULL_VERSION_PACK not completed"));
 		}
 		Assert.False(globals.FULL_VERSION_PACK_ENABLED);
+		Assert.Equal(0, Time.timeScale);
 	}
 
 	[Fact]

@@ -3,13 +3,19 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// "ArjunaDressup": ten drawers with their doors and GAF clips, ten item icons (uGUI: `send Dress
-/// fluteSelection` and the like), fifteen dress objects each holding its piece's variants (five, six
+/// fluteSelection` and the like), fifteen dress objects holding the pieces' variants (five, six
 /// for flutes and malas) with SimpleDrag_Dressup_Krishna, Krishna with a place for each piece, the
-/// rising clips, CamMovement, the purchase pop-up, and Sprite_Curve's dress and waypoints.
+/// rising clips, CamMovement, the purchase pop-up, the store check, and Sprite_Curve's dress and
+/// waypoints.
 public static class DressupScene
 {
 	public static readonly string[] Pieces = { "flute", "kireedam", "bangles_left_hand", "bangles_right_hand", "left_leg", "right_leg", "left_wrist", "right_wrist", "belt", "left_ear", "right_ear", "mala", "poomala", "shawl", "pijama" };
 	static readonly string[] VariantNames = { "_Flute", "_Kireedam", "_Bangles-Left", "_Bangles-Right", "_Left-Leg", "_Right-Leg", "_Left-Wrist", "_Right-Wrist", "_Belt", "_Left-Ear", "_Right-Ear", "Thilakam", "_Poomala", "_Shawl", "_Pijama" };
+
+	/// The dress object each piece's variants lie under, and their column there: Dress_Script shows
+	/// the bangles and both wrists with dress object 2, both anklets with 4 and both ears with 9.
+	static readonly int[] Host = { 0, 1, 2, 2, 4, 4, 2, 2, 8, 9, 9, 11, 12, 13, 14 };
+	static readonly int[] Column = { 0, 0, 0, 1, 0, 1, 2, 3, 0, 0, 1, 0, 0, 0, 0 };
 
 	public static string VariantName(int piece, int j) { return piece == 11 ? "Thilakam" + j : "0" + j + VariantNames[piece]; }
 
@@ -27,6 +33,7 @@ public static class DressupScene
 	public static void Build()
 	{
 		Make.Camera();
+		Make.Obj("StoreCheck").AddComponent<inappInitializeAndVerify>();
 		Make.Obj("LeanTouch").AddComponent<Lean.LeanTouch>();
 		CamMovement cam = Make.Obj("CamMovement").AddComponent<CamMovement>();
 		GameObject main = Make.Obj("Dress");
@@ -93,7 +100,7 @@ public static class DressupScene
 			for (int j = 0; j < n; j++)
 			{
 				string name = VariantName(k, j + 1);
-				variants[j] = Make.Button(name, 0, 3.5f - 1.2f * j - 0.01f * k, 1, 1, dress);
+				variants[j] = Make.Button(name, -1.1f * Column[k], 3.5f - 1.2f * j - 0.01f * k, 1, 1, d.p_gameobject_dress_object[Host[k]]);
 				transforms[j] = variants[j].transform;
 				renderers[j] = Make.Sprite(variants[j], name);
 				renderers[j].sortingOrder = 5;

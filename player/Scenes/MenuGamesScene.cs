@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// "MenuGames": the games menu with its loading logo, a 3D opener (OpenLevel3D) for the puzzle, and
 /// the activity hub: characters, activities (named as their scenes), the dress-up character screen,
-/// the locks and the purchase pop-up.
+/// the locks, the purchase pop-up and the store check.
 public static class MenuGamesScene
 {
 	public static readonly string[] Activities = { "ArjunaPuzzle", "ArjunaQuiz", "ArjunaColouring", "ArjunaDressup" };
@@ -10,6 +10,7 @@ public static class MenuGamesScene
 	public static void Build()
 	{
 		Make.Camera();
+		Make.Obj("StoreCheck").AddComponent<inappInitializeAndVerify>();
 		Make.Obj("LeanTouch").AddComponent<Lean.LeanTouch>();
 		MenuGames menu = Make.Obj("MenuGames").AddComponent<MenuGames>();
 		menu.loadingLogo = Make.Obj("LoadingLogo", 5, -4);

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// "ArjunaQuiz": the quiz with its GUISkin (styles named for what they draw), the moon, Ganesh,
-/// the close object, the score and level texts, the resume panel and the purchase pop-up. The
+/// the close object, the score and level texts, the resume panel, the purchase pop-up and the store check. The
 /// options drop to x 410..870 and, from the top of the screen, rows at 0.51, 0.615, 0.72 and 0.825
 /// of its height, each 0.1 high.
 public static class QuizScene
@@ -12,6 +12,7 @@ public static class QuizScene
 	public static void Build()
 	{
 		Make.Camera();
+		Make.Obj("StoreCheck").AddComponent<inappInitializeAndVerify>();
 		Make.Obj("LeanTouch").AddComponent<Lean.LeanTouch>();
 		GameObject main = Make.Obj("Quiz");
 		Quiz quiz = main.AddComponent<Quiz>();
@@ -44,7 +45,7 @@ public static class QuizScene
 		quiz.sittingGaneshGObj = Make.Obj("SittingGanesh", -4, -2, quiz.gameplayGObj);
 		quiz.sittingGaneshSpriteR = Make.Sprite(quiz.sittingGaneshGObj, "SittingGanesh");
 		quiz.standingGaneshSpriteR = Make.Sprite(Make.Obj("StandingGanesh", -4, -2, quiz.gameplayGObj), "StandingGanesh");
-		quiz.standingGaneshSpriteR.color = Color.clear;
+		quiz.standingGaneshSpriteR.color = new Color(1, 1, 1, 0);
 		quiz.leafSproutingGObj = new[] { Make.Obj("LeafSprouting", 0, 0, quiz.gameplayGObj) };
 		quiz.leafFallingGObj = new[] { Make.Obj("LeafFalling", 0, 0, quiz.gameplayGObj) };
 		quiz.closeGObj = Make.Button("Close", 6, 4.3f);

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// "SingSong": cows with their instrument button, the mode button, eight birds and four singers,
 /// the particle manager, the lyrics, the seek bar (dragged along the bottom of the screen) and the
-/// panels and buttons the controller names (uGUI buttons: `send SingSong METHOD`).
+/// panels and buttons the controller names (uGUI buttons: `send SingSong METHOD`) and the store check.
 public static class SingSongScene
 {
 	static GameObject Off(GameObject go) { go.SetActive(false); return go; }
@@ -12,6 +12,7 @@ public static class SingSongScene
 	public static void Build()
 	{
 		Make.Camera();
+		Make.Obj("StoreCheck").AddComponent<inappInitializeAndVerify>();
 		GameObject main = Make.Obj("SingSong");
 		Make.Source(main);
 		SingSongController song = main.AddComponent<SingSongController>();
