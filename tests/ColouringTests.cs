@@ -77,11 +77,11 @@ public class ColouringTests
 	public void WithMixingOnARegionTakesTheMixedColour()
 	{
 		Game.Start("ArjunaColouring");
-		Game.Do("tap 205 384", "tap 973 384", "tap 513 461");
+		Game.Do("tap 205 384", "tap 973 384", "tap 513 461", "tap 358.4 460.8");
 		C.colorMixed = true;
 		C.mixedColor = Color.green;
 		C.selectedColor = Color.clear;
-		Game.Do("tap 358.4 460.8", "wait 0.1");
+		Game.Do("wait 0.1");
 		Assert.Equal(Color.green, GameObject.Find("ArjunaRegionA").GetComponent<SpriteRenderer>().color);
 	}
 

@@ -18,7 +18,8 @@ public class SingSongTests
 	[Fact]
 	public void CowModeCowsPlayTwiceASecondAndTheInstrumentSwitchesTheirSounds()
 	{
-		Open("OpenSingSong");
+		Open("OpenSingSongBird");
+		Game.Do("send SingSong GoToMainMenu", "send MenuGames OpenSingSong", "wait 1.1");
 		Assert.True(Song.inCowMode);
 		Assert.True(Song.ElementsCows.activeSelf);
 		Assert.False(Song.ElementsBirds.activeSelf);

@@ -70,19 +70,28 @@ public class StoryAroundThePagesTests
 		Assert.True(Game.Logged("sound: BirdSong1 (SongController)"));
 	}
 
-	[Fact]
-	public void ATapEffectFiresOnceASecondAndNotWhilePaused()
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void ATapEffectFiresOnceASecondAndNotWhilePaused(bool atLeftEnd)
 	{
-		Game.Start("Story");
-		GameObject sparkle = GameObject.Find("TreeSparkle");
-		Assert.Null(sparkle);
+		// The sound's own gate (its delay) set shorter than the one-second gate, so that one shows.
+		Game.Start("Story", () =>
+		{
+			ParticleIntractivity tree = GameObject.Find("Tree").GetComponent<ParticleIntractivity>();
+			tree.delay = 0.5f;
+			tree.interactivityAtLeftEnd = atLeftEnd;
+		});
+		Assert.Null(GameObject.Find("TreeSparkle"));
 		Game.Do("tap 282 154");
 		Assert.True(GameObject.Find("TreeSparkle"));
 		Assert.Equal(1, Game.Count("sound: TreeRustle (AudioEffects)"));
-		Game.Do("tap 282 154");
-		Assert.Equal(1, Game.Count("sound: TreeRustle"));
-		Game.Do("wait 1.6");
+		Game.Do("wait 0.6");
 		Assert.False(GameObject.Find("TreeSparkle"));
+		Game.Do("tap 282 154");
+		Assert.False(GameObject.Find("TreeSparkle"));
+		Assert.Equal(1, Game.Count("sound: TreeRustle"));
+		Game.Do("wait 0.5");
 		StoryController._main.playPause = true;
 		Game.Do("tap 282 154");
 		Assert.Equal(1, Game.Count("sound: TreeRustle"));
