@@ -2,9 +2,9 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// "ArjunaQuiz": the quiz with its GUISkin (styles named for what they draw), the moon, Ganesh,
-/// the close object, the score and level texts, the resume panel, the purchase pop-up and the store check. The
-/// options drop to x 410..870 and, from the top of the screen, rows at 0.51, 0.615, 0.72 and 0.825
-/// of its height, each 0.1 high.
+/// the close object, the score and level texts, the resume panel, the purchase pop-up and the store
+/// check. The options drop to x 410..870 and, from the top of the screen, rows at 0.51, 0.615, 0.72
+/// and 0.825 of its height, each 0.1 high.
 public static class QuizScene
 {
 	public static readonly string[] Styles = { "style0", "question", "option1", "option2", "option3", "option4", "won", "message-button", "style8", "message", "style10", "exit", "resume" };
