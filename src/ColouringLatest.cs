@@ -212,7 +212,7 @@ public class ColouringLatest : MonoBehaviour {
 		mediumBrushColorSelectionHighlightSpriteR.enabled = true;
 		mediumBrushColorSelectionHighlightSpriteR.color = selectedColor;
 
-		baseTextureToPaint = paintingBaseImg[selectedImgFromHomeCount];
+		if (!colorFill) baseTextureToPaint = paintingBaseImg[selectedImgFromHomeCount];
 		paintingBaseRenderer.material.mainTexture = baseTextureToPaint;
 		imageOutlineGObj [selectedImgFromHomeCount].SetActive (true);
 
@@ -535,11 +535,13 @@ public class ColouringLatest : MonoBehaviour {
 	void Update () {
 
 		// Runs once on the first frame, guarded by resizeColouringScreen, and resizes to the
-		// screen size read here.
+		// screen size read here; the texture painted and shown moves to the new copy of its slot.
 		if(!resizeColouringScreen){
 			imgHeight = Screen.height;
 			imgWidth = Screen.width;
 			ResizingBaseTexture();
+			baseTextureToPaint = paintingBaseImg [colorFill ? paintingBaseImg.Length - 1 : selectedImgFromHomeCount];
+			paintingBaseRenderer.material.mainTexture = baseTextureToPaint;
 			resizeColouringScreen = true;
 		}
 
@@ -725,6 +727,7 @@ public class ColouringLatest : MonoBehaviour {
 	private void ResizingBaseTextureAgain(int imgNo){
 		newTex = Instantiate (paintingBaseImgOriginal[imgNo]);
 		TextureScale.Bilinear (newTex, imgWidth, imgHeight);
+		Destroy (paintingBaseImg[imgNo]);
 		paintingBaseImg[imgNo] = newTex;
 		baseTextureToPaint = paintingBaseImg [imgNo];
 	}

@@ -10,7 +10,7 @@ public class deactivateGObjInStory : MonoBehaviour {
 
  if( disableGObjAtStart == false )
  {
-	if(_thisSceneTrans.parent.name == "WORLD")
+	if(_thisSceneTrans.parent != null && _thisSceneTrans.parent.name == "WORLD")
 	{
 	_thisSceneGObj.SetActive(false);
  	disableGObjAtStart = true;

@@ -30,7 +30,7 @@ public class timer : MonoBehaviour
 	{
 		if (this.p_script_common.startTimer)
 		{
-			timeDisplayText.text = this.displayMinutes.ToString("00") + " : " + this.displaySeconds.ToString("00");
+			timeDisplayText.text = (this.displayHours > 0 ? this.displayHours.ToString("00") + " : " : string.Empty) + this.displayMinutes.ToString("00") + " : " + this.displaySeconds.ToString("00");
 		}
 		else
 		{
@@ -52,8 +52,8 @@ public class timer : MonoBehaviour
 			this.displaySeconds = this.roundedRestSeconds % 60;
 			this.displayMinutes = this.roundedRestSeconds / 60;
 			this.displayHours = this.roundedRestSeconds / 3600;
-			// Minutes wrap at 60 while hours are shown nowhere, so 3725 seconds displays as "02 :
-			// 05".
+			// Minutes wrap at 60 and OnGUI shows the hours in front, so 3725 seconds displays as
+			// "01 : 02 : 05".
 			this.displayMinutes %= 60;
 		}
 	}
