@@ -86,7 +86,7 @@ public class ParticleIntractivity : MonoBehaviour {
 			{
 				if(CanPlay && _particleGObj != null){
 					if(effectAtMousePosition){
-						Instantiate(_particleGObj, Input.mousePosition, transform.rotation);
+						Instantiate(_particleGObj, Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, transform.position.z - Camera.main.transform.position.z)), transform.rotation);
 					}
 					else if(enableParticle){
 						// Reuses the same object instead of cloning it; setDelay hides it again.
@@ -116,7 +116,7 @@ public class ParticleIntractivity : MonoBehaviour {
 			{
 				if(CanPlay && _particleGObj != null){
 					if(effectAtMousePosition){
-						Instantiate(_particleGObj, Input.mousePosition, transform.rotation);
+						Instantiate(_particleGObj, Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, transform.position.z - Camera.main.transform.position.z)), transform.rotation);
 					}
 					else if(enableParticle){
 						_particleGObj.SetActive(true);

@@ -27,10 +27,6 @@ public partial class SimpleDrag_Dressup_Krishna : MonoBehaviour
 		
 		
 			
-			// Cleared on every touch, before any guard, so a touch that misses, is blocked or is
-			// refused by the purchase check leaves swiping allowed. Only a successful pick-up
-			// below sets it back to true.
-			p_script_dress_up.p_bool_restrict_swipe = false;  // To Free swipe from the area
 			
 			// The conditions, in order: the purchase pop-up is hidden; the ray hits a collider on
 			// the configured layers, with no distance limit; the camera script is in neither its
@@ -40,6 +36,11 @@ public partial class SimpleDrag_Dressup_Krishna : MonoBehaviour
 			// touches nothing is picked up, so a multi-finger gesture never grabs an item.
 			if((!p_script_dress_up.inAppPopUpGO.activeSelf) && Physics.Raycast (rayTouch, out hit, Mathf.Infinity, LayerMask) && (!p_script_cam_movement.resumeOrExitGame) && (Input.touchCount < 2) && (!p_script_cam_movement.showHelp) && (hit.collider.gameObject == gameObject))
 			{	
+			
+			// Cleared only by the item this touch lands on, so the other items' handlers for the
+			// same touch leave a pick-up's restriction alone. A touch refused by the purchase
+			// check leaves swiping allowed; only a successful pick-up below sets it to true.
+			p_script_dress_up.p_bool_restrict_swipe = false;  // To Free swipe from the area
 			
 			// Assigned before the purchase checks. Every premium branch sets it back to null
 			// before returning, so a refused item never keeps hold of the finger.

@@ -129,7 +129,7 @@ public class SingSongController : MonoBehaviour
 		bFemale.SetActive(false);
 		bMale.SetActive(false);
 
-        // Only logs the available input devices; recording always uses the fixed deviceName below.
+        // Only logs the available input devices; recording uses the default one (deviceName null).
         foreach (string WebcamDevice in Microphone.devices)
         {
             Debug.Log("opa: "+WebcamDevice);
@@ -174,6 +174,8 @@ public class SingSongController : MonoBehaviour
         StopRecording();
         recorderSource.Stop();
         recorderSource.clip = null;
+        // StopRecording plays the track again; a reset leaves no music playing.
+        aud.Stop();
         playRecorderAudio = false;
 
         orangeLadySelected=false;
@@ -581,6 +583,7 @@ public class SingSongController : MonoBehaviour
 	public void StopPlaying()
 	{
 		aud.Stop();
+		recorderSource.Stop();
 		
 		bStopPlaying.SetActive(false);
         // While a recording is in progress the merge-play button stays hidden.
@@ -800,9 +803,8 @@ public class SingSongController : MonoBehaviour
     {
         DateTime now = DateTime.Now; 
 
-        // The name carries year, day, hour and minute with no separators, so two saves in the same
-        // minute share a name. The clip saved is the recording.
-        if (SavWav.Save("Record_" + now.Year + now.Day + now.Hour + now.Minute, recorderSource.clip))
+        // The name carries the date and the time to the second. The clip saved is the recording.
+        if (SavWav.Save("Record_" + now.ToString("yyyy-MM-dd_HH-mm-ss"), recorderSource.clip))
         {
             screenLoading.SetActive(false);
         }
@@ -837,9 +839,9 @@ public class SingSongController : MonoBehaviour
 		}
 
         if (ElementsCows.activeSelf) { lyricsPanelFold.SetActive(false); } else { lyricsPanelFold.SetActive(true); }
-		// Once neither the song nor the microphone is running, the stop button is swapped back for
-		// the merge-play button.
-		if(!aud.isPlaying && !Microphone.IsRecording(deviceName)){bStopPlaying.SetActive(false);bMergePlay.SetActive(true);}
+		// Once neither the song, the recording nor the microphone is running, the stop button is
+		// swapped back for the merge-play button.
+		if(!aud.isPlaying && !recorderSource.isPlaying && !Microphone.IsRecording(deviceName)){bStopPlaying.SetActive(false);bMergePlay.SetActive(true);}
 		
 		// The bar is only driven while the finger is up, so dragging it is not overwritten each
 		// frame; 30 s into 120 s gives 0.25.
@@ -1087,5 +1089,5 @@ public class SingSongController : MonoBehaviour
     int samplerate = 44100;
     float frequency = 440;
 
-    string deviceName = "Built-in Microphone";
+    string deviceName = null;
 }

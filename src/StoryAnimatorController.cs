@@ -71,7 +71,8 @@ public class StoryAnimatorController : MonoBehaviour
                 Debug.LogWarning("no more pages");
                 return;
             }
-            pages[currentPage].pageParent.SetActive(false);
+            if (pages[currentPage].pageParent != null)
+                pages[currentPage].pageParent.SetActive(false);
             currentPage++;
             GetCurrentPageData();
             ProccessPhase();
@@ -99,7 +100,8 @@ public class StoryAnimatorController : MonoBehaviour
     {
         currentPagePhase = 0;
         currentPagePhasesCount = pages[currentPage].pagePhases.Length - 1;
-        pages[currentPage].pageParent.SetActive(true);
+        if (pages[currentPage].pageParent != null)
+            pages[currentPage].pageParent.SetActive(true);
         if (currentPagePhasesCount >= 0)
             currentPhase = pages[currentPage].pagePhases[currentPagePhase];
     }

@@ -28,10 +28,10 @@ public class aboutMahabarataControl : MonoBehaviour {
 
 		canCheckAudio = true;
 
-		CheckForAudioAmbient ();
-
 		// Pages are numbered from 1; the animator states and Resources clips share this number.
 		currentScene = 1;
+
+		CheckForAudioAmbient ();
 
 		_animator.Play ("page"+currentScene);
 

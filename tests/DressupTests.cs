@@ -53,6 +53,7 @@ public class DressupTests
 		Game.Do("down 819 561", "move 700 602");
 		Assert.Equal(1.2f, free.transform.localScale.x);
 		Assert.Equal(11, free.GetComponent<SpriteRenderer>().sortingOrder);
+		Assert.True(D.p_bool_restrict_swipe);
 		Assert.False(paid.GetComponent<Collider>().enabled);
 		Vector3 finger = Camera.main.ScreenToWorldPoint(new Vector3(700, 602, 0));
 		Assert.Equal(new Vector3(finger.x, finger.y, 0), free.transform.position);

@@ -108,11 +108,18 @@ public class SingSongTests
 		byte[] wav = File.ReadAllBytes(SavWav.LastPath);
 		Assert.Equal(8000, BitConverter.ToInt32(wav, 24));
 		Assert.Equal(20 * 8000 * 2, BitConverter.ToInt32(wav, 40));
+		// A save a second later is a file of its own.
+		System.Threading.Thread.Sleep(1000);
+		Game.Do("send SingSong ExportToWav", "wait 0.6");
+		Assert.Equal(2, Directory.GetFiles(Application.persistentDataPath, "*.wav").Length);
 		Game.Do("send SingSong StopPlaying");
 		Assert.False(Song.GetComponent<AudioSource>().isPlaying);
+		Assert.False(Song.recorderSource.isPlaying);
 		Game.Do("tap 205 652.8", "wait 0.2");
 		Assert.False(Song.recorderSource.isPlaying);
 		Assert.True(Song.GetComponent<AudioSource>().isPlaying);
+		Game.Do("send SingSong ResetValues");
+		Assert.False(Song.GetComponent<AudioSource>().isPlaying);
 	}
 
 	[Fact]

@@ -9,7 +9,14 @@ public class StoryPageTests
 	[Fact]
 	public void PagesRunToTheEndByWaitsTapsAndTheSpaceKey()
 	{
-		Game.Start("Story");
+		// Page 2 has no parent object of its own, which the pages allow; its objects are kept out
+		// of the way.
+		Game.Start("Story", () =>
+		{
+			StoryAnimatorController.StoryPage page2 = Game.Find<StoryAnimatorController>().pages[1];
+			page2.pageParent.SetActive(false);
+			page2.pageParent = null;
+		});
 		Assert.True(Game.Logged("animation: Page1Actor plays Page1Phase1"));
 		Assert.True(Game.Logged("sound: Page1Phase1Sound (AudioManager)"));
 		Assert.True(GameObject.Find("Page1Actor").GetComponent<GAFMovieClip>().isPlaying());
@@ -98,6 +105,14 @@ public class StoryAroundThePagesTests
 		StoryController._main.playPause = false;
 		Game.Do("tap 282 154");
 		Assert.Equal(2, Game.Count("sound: TreeRustle"));
+
+		// At the tap's place: the screen point turned into the world, at the object's depth.
+		GameObject.Find("Tree").GetComponent<ParticleIntractivity>().effectAtMousePosition = true;
+		Game.Do("wait 1", "tap 282 154");
+		Vector3 burst = Engine.AllObjects().Single(g => g.name == "TreeSparkle(Clone)").transform.position;
+		Assert.Equal(-3, burst.x, 1);
+		Assert.Equal(-3, burst.y, 1);
+		Assert.Equal(0, burst.z, 1);
 	}
 
 	[Fact]

@@ -14,7 +14,6 @@ public static class AboutScene
 		for (int i = 1; i <= 8; i++) animator.AddState("page" + i, 2, "idle");
 		aboutMahabarataControl control = main.AddComponent<aboutMahabarataControl>();
 		control.totalAnimClips = 8;
-		control.currentScene = 1;
 		control.audioAmbient = Make.Source(Make.Obj("Ambient", 0, 0, main));
 		control.audioVoice = Make.Source(Make.Obj("Narration", 0, 0, main));
 		control.aSourceClick = Make.Source(Make.Obj("Click", 0, 0, main));
