@@ -130,9 +130,9 @@ public class SingSongController : MonoBehaviour
 		bMale.SetActive(false);
 
         // Only logs the available input devices; recording uses the default one (deviceName null).
-        foreach (string WebcamDevice in Microphone.devices)
+        foreach (string microphoneDevice in Microphone.devices)
         {
-            Debug.Log("opa: "+WebcamDevice);
+            Debug.Log("opa: "+microphoneDevice);
         }
         initialLyricTextY = lyricText.transform.localPosition.y;
         lyricText.text = lyricTextFile.text;
