@@ -498,13 +498,13 @@ public class Quiz : MonoBehaviour {
 		
 		EnableLeafAtRandomizedPositions ();
 
-		guiSkin.customStyles[(2)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[2].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(3)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[3].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(4)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[4].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(5)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[5].normal.textColor = optionDefaultColor;
 
 		option1LeafRect.alpha = 0;
 
@@ -574,13 +574,13 @@ public class Quiz : MonoBehaviour {
 		
 		questionRect.alpha = 0;
 		
-		guiSkin.customStyles[(2)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[2].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(3)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[3].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(4)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[4].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(5)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[5].normal.textColor = optionDefaultColor;
 
 		questionAttendedInThisLevel = 0;
 
@@ -764,7 +764,7 @@ public class Quiz : MonoBehaviour {
 						// GUI.Button is evaluated before the optionSelected test, so the button is
 						// still drawn. Once one option is chosen, further clicks are ignored until
 						// the effects coroutine clears optionSelected.
-						if (GUI.Button (option1Rect.rect,currentOptions[0], guiSkin.customStyles[(2)])&& !optionSelected) {
+						if (GUI.Button (option1Rect.rect,currentOptions[0], guiSkin.customStyles[2])&& !optionSelected) {
 							
 							optionSelected = true;
 							
@@ -784,7 +784,7 @@ public class Quiz : MonoBehaviour {
 							
 						}
 						
-						if (GUI.Button (option2Rect.rect,currentOptions[1], guiSkin.customStyles[(3)])&& !optionSelected) {
+						if (GUI.Button (option2Rect.rect,currentOptions[1], guiSkin.customStyles[3])&& !optionSelected) {
 							
 							optionSelected = true;
 							
@@ -806,7 +806,7 @@ public class Quiz : MonoBehaviour {
 						
 						if (fourOptionQuestion) {
 							
-							if (GUI.Button (option3Rect.rect,currentOptions[2], guiSkin.customStyles[(4)])&& !optionSelected) {
+							if (GUI.Button (option3Rect.rect,currentOptions[2], guiSkin.customStyles[4])&& !optionSelected) {
 								
 								optionSelected = true;
 								
@@ -826,7 +826,7 @@ public class Quiz : MonoBehaviour {
 								
 							}
 							
-							if (GUI.Button (option4Rect.rect,currentOptions[3], guiSkin.customStyles[(5)])&& !optionSelected) {
+							if (GUI.Button (option4Rect.rect,currentOptions[3], guiSkin.customStyles[5])&& !optionSelected) {
 								
 								optionSelected = true;
 								
@@ -909,7 +909,7 @@ public class Quiz : MonoBehaviour {
 						
 					}
 					
-					GUI.Box (questionRect.rect,question[qnaDisplayValue], guiSkin.customStyles[(1)]);
+					GUI.Box (questionRect.rect,question[qnaDisplayValue], guiSkin.customStyles[1]);
 
 					// Latch so the question fade and the 1 s wait before the options start once
 					// per question. Clearing fadeInOutQuestion is what starts the next question's
@@ -975,13 +975,13 @@ public class Quiz : MonoBehaviour {
 					// 2.
 					if (noOfAttempts == 1) {
 						remainingAttempts = 2;
-						GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Try again, You have "+remainingAttempts+" more attempts in "+levelName, guiSkin.customStyles[(9)]);
+						GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Try again, You have "+remainingAttempts+" more attempts in "+levelName, guiSkin.customStyles[9]);
 					} else if (noOfAttempts == 2) {
 						remainingAttempts = 1;
-						GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Try again, You have "+remainingAttempts+" more attempt in "+levelName, guiSkin.customStyles[(9)]);
+						GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Try again, You have "+remainingAttempts+" more attempt in "+levelName, guiSkin.customStyles[9]);
 					}
 					
-					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[7])){
 
 						gameplayStarted = false;
 
@@ -1008,7 +1008,7 @@ public class Quiz : MonoBehaviour {
 					}
 					
 					
-					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Continue", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Continue", guiSkin.customStyles[7])){
 
 						reAttemptMsg = false;
 						
@@ -1069,9 +1069,9 @@ public class Quiz : MonoBehaviour {
 						
 					}
 					
-					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Congratulations! You have cleared "+levelName+" successfully.", guiSkin.customStyles[(9)]);
+					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Congratulations! You have cleared "+levelName+" successfully.", guiSkin.customStyles[9]);
 					
-					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[7])){
 
 						qnaDisplayValue = 0;
 
@@ -1097,7 +1097,7 @@ public class Quiz : MonoBehaviour {
 						
 					}
 					
-					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Continue", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Continue", guiSkin.customStyles[7])){
 						
 						proceedToNextLevelMsg = false;
 						
@@ -1151,9 +1151,9 @@ public class Quiz : MonoBehaviour {
 				
 				if(gameFailedMsg){
 					
-					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"You Failed!", guiSkin.customStyles[(9)]);
+					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"You Failed!", guiSkin.customStyles[9]);
 					
-					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[7])){
 
 						disappearSittingGanesh = false;
 
@@ -1184,7 +1184,7 @@ public class Quiz : MonoBehaviour {
 					}
 					
 					
-					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Restart", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Restart", guiSkin.customStyles[7])){
 						
 						gameFailedMsg = false;
 						
@@ -1198,9 +1198,9 @@ public class Quiz : MonoBehaviour {
 				
 				if(youWonMsg){
 					
-					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Congratulations! You Won!", guiSkin.customStyles[(9)]);
+					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Congratulations! You Won!", guiSkin.customStyles[9]);
 					
-					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[7])){
 						
 
 						youWonMsg = false;
@@ -1236,7 +1236,7 @@ public class Quiz : MonoBehaviour {
 					}
 					
 					
-					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Replay", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Replay", guiSkin.customStyles[7])){
 						
 						youWonMsg = false;
 
@@ -1250,9 +1250,9 @@ public class Quiz : MonoBehaviour {
 				
 				if(youHaveSomeExtraQuestionsToAnswer){
 					
-					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Congratulations! You Won. You can attend the remaining questions.", guiSkin.customStyles[(6)]);
+					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Congratulations! You Won. You can attend the remaining questions.", guiSkin.customStyles[6]);
 					
-					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[7])){
 						
 						youHaveSomeExtraQuestionsToAnswer = false;
 						
@@ -1264,7 +1264,7 @@ public class Quiz : MonoBehaviour {
 						
 					}
 					
-					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Continue", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Continue", guiSkin.customStyles[7])){
 						
 						// In the bonus round the question count becomes the bonus total and all
 						// level flags are already false. Answers then credit scoreInBonusLevel,
@@ -1291,9 +1291,9 @@ public class Quiz : MonoBehaviour {
 				
 				if(attendedAllQuestionsAndWon){
 					
-					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Congratulations! You are a Star.", guiSkin.customStyles[(6)]);
+					GUI.Box (new Rect ((0.4f * screenWidth), (0.4f * screenHeight), (msgPopupRectWidth * screenWidth), (msgPopupRectHeight * screenHeight)),"Congratulations! You are a Star.", guiSkin.customStyles[6]);
 					
-					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.48f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Quit", guiSkin.customStyles[7])){
 						
 						attendedAllQuestionsAndWon = false;
 
@@ -1329,7 +1329,7 @@ public class Quiz : MonoBehaviour {
 						
 					}
 					
-					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Replay", guiSkin.customStyles[(7)])){
+					if(GUI.Button (new Rect ((0.7f * screenWidth), (0.5f * screenHeight), (0.12f*screenWidth), (0.05f*screenHeight)),"Replay", guiSkin.customStyles[7])){
 						
 						attendedAllQuestionsAndWon = false;
 
@@ -1346,7 +1346,7 @@ public class Quiz : MonoBehaviour {
 			// The left button exits to the menu after a full reset; the right button closes the
 			// dialog and resumes.
 			if (exitOrResumeFromGame) {
-				if(GUI.Button (new Rect ((0.27f * screenWidth), (0.465f * screenHeight), (0.178f * screenWidth), (0.08f * screenHeight)),string.Empty, guiSkin.customStyles[(11)])){
+				if(GUI.Button (new Rect ((0.27f * screenWidth), (0.465f * screenHeight), (0.178f * screenWidth), (0.08f * screenHeight)),string.Empty, guiSkin.customStyles[11])){
 					
 					exitOrResumeFromGame = false;
 
@@ -1382,7 +1382,7 @@ public class Quiz : MonoBehaviour {
 					
 				}
 
-				if(GUI.Button (new Rect ((0.535f * screenWidth), (0.465f * screenHeight), (0.178f * screenWidth), (0.08f * screenHeight)),string.Empty, guiSkin.customStyles[(12)])){
+				if(GUI.Button (new Rect ((0.535f * screenWidth), (0.465f * screenHeight), (0.178f * screenWidth), (0.08f * screenHeight)),string.Empty, guiSkin.customStyles[12])){
 
 					exitOrResumeFromGame = false;
 
@@ -1404,17 +1404,17 @@ public class Quiz : MonoBehaviour {
 			
 			// Lerp by speed × deltaTime eases the colour toward its target without reaching it
 			// exactly. At 1.5 and 60 fps, each frame covers 2.5% of the remaining gap.
-			guiSkin.customStyles[(selectedAnswerOption + 2)].normal.textColor = Color.Lerp (guiSkin.customStyles[(selectedAnswerOption + 2)].normal.textColor, optionCorrectColor, answerFadeInOutSpeed * Time.deltaTime);
+			guiSkin.customStyles[selectedAnswerOption + 2].normal.textColor = Color.Lerp (guiSkin.customStyles[selectedAnswerOption + 2].normal.textColor, optionCorrectColor, answerFadeInOutSpeed * Time.deltaTime);
 			
 		} else if (wrongAnswerLeafAndOptionColourChange) {
 			
-			guiSkin.customStyles[(selectedAnswerOption + 2)].normal.textColor = Color.Lerp (guiSkin.customStyles[(selectedAnswerOption + 2)].normal.textColor, optionWrongColor, answerFadeInOutSpeed * Time.deltaTime);
+			guiSkin.customStyles[selectedAnswerOption + 2].normal.textColor = Color.Lerp (guiSkin.customStyles[selectedAnswerOption + 2].normal.textColor, optionWrongColor, answerFadeInOutSpeed * Time.deltaTime);
 			
 		}
 		
 		if (correctAnswerIndicationLeafAndOptionColourChange) {
 			
-			guiSkin.customStyles[(actualAnswerOptionNo + 2)].normal.textColor = Color.Lerp (guiSkin.customStyles[(actualAnswerOptionNo + 2)].normal.textColor, optionCorrectColor, answerFadeInOutSpeed * Time.deltaTime);
+			guiSkin.customStyles[actualAnswerOptionNo + 2].normal.textColor = Color.Lerp (guiSkin.customStyles[actualAnswerOptionNo + 2].normal.textColor, optionCorrectColor, answerFadeInOutSpeed * Time.deltaTime);
 			
 		}
 
@@ -1520,17 +1520,17 @@ public class Quiz : MonoBehaviour {
 			
 			qnaCountInXmlLevel1 = questionAndAnswersLevel1.Count;
 			
-			questionLevel1 = new string[(questionAndAnswersLevel1.Count)];
+			questionLevel1 = new string[questionAndAnswersLevel1.Count];
 			
-			option1Level1 = new string[(questionAndAnswersLevel1.Count)];
+			option1Level1 = new string[questionAndAnswersLevel1.Count];
 			
-			option2Level1 = new string[(questionAndAnswersLevel1.Count)];
+			option2Level1 = new string[questionAndAnswersLevel1.Count];
 			
-			option3Level1 = new string[(questionAndAnswersLevel1.Count)];
+			option3Level1 = new string[questionAndAnswersLevel1.Count];
 			
-			option4Level1 = new string[(questionAndAnswersLevel1.Count)];
+			option4Level1 = new string[questionAndAnswersLevel1.Count];
 			
-			correctOptionLevel1 = new string[(questionAndAnswersLevel1.Count)];
+			correctOptionLevel1 = new string[questionAndAnswersLevel1.Count];
 			
 		}
 
@@ -1562,17 +1562,17 @@ public class Quiz : MonoBehaviour {
 			
 			qnaCountInXmlLevel2 = questionAndAnswersLevel2.Count;
 			
-			questionLevel2 = new string[(questionAndAnswersLevel2.Count)];
+			questionLevel2 = new string[questionAndAnswersLevel2.Count];
 			
-			option1Level2 = new string[(questionAndAnswersLevel2.Count)];
+			option1Level2 = new string[questionAndAnswersLevel2.Count];
 			
-			option2Level2 = new string[(questionAndAnswersLevel2.Count)];
+			option2Level2 = new string[questionAndAnswersLevel2.Count];
 			
-			option3Level2 = new string[(questionAndAnswersLevel2.Count)];
+			option3Level2 = new string[questionAndAnswersLevel2.Count];
 			
-			option4Level2 = new string[(questionAndAnswersLevel2.Count)];
+			option4Level2 = new string[questionAndAnswersLevel2.Count];
 			          
-			correctOptionLevel2 = new string[(questionAndAnswersLevel2.Count)];
+			correctOptionLevel2 = new string[questionAndAnswersLevel2.Count];
 			
 		}
 		
@@ -1604,17 +1604,17 @@ public class Quiz : MonoBehaviour {
 			
 			qnaCountInXmlLevel3 = questionAndAnswersLevel3.Count;
 			
-			questionLevel3 = new string[(questionAndAnswersLevel3.Count)];
+			questionLevel3 = new string[questionAndAnswersLevel3.Count];
 			
-			option1Level3 = new string[(questionAndAnswersLevel3.Count)];
+			option1Level3 = new string[questionAndAnswersLevel3.Count];
 			
-			option2Level3 = new string[(questionAndAnswersLevel3.Count)];
+			option2Level3 = new string[questionAndAnswersLevel3.Count];
 			
-			option3Level3 = new string[(questionAndAnswersLevel3.Count)];
+			option3Level3 = new string[questionAndAnswersLevel3.Count];
 			
-			option4Level3 = new string[(questionAndAnswersLevel3.Count)];
+			option4Level3 = new string[questionAndAnswersLevel3.Count];
 			
-			correctOptionLevel3 = new string[(questionAndAnswersLevel3.Count)];
+			correctOptionLevel3 = new string[questionAndAnswersLevel3.Count];
 			
 		}
 
@@ -1681,70 +1681,70 @@ public class Quiz : MonoBehaviour {
 
 		if (inLevel1) {
 			
-			qnaCountInXml = (qnaCountInXmlLevel1);
+			qnaCountInXml = qnaCountInXmlLevel1;
 			
 			// Arrays are reference types, so question and the other working arrays alias the level
 			// arrays. Shuffling them reorders the level arrays themselves, and the bonus copy
 			// later reads that shuffled order.
-			question = (questionLevel1);
+			question = questionLevel1;
 			
-			option1 = (option1Level1);
+			option1 = option1Level1;
 			
-			option2 = (option2Level1);
+			option2 = option2Level1;
 			
-			option3 = (option3Level1);
+			option3 = option3Level1;
 			
-			option4 = (option4Level1);
+			option4 = option4Level1;
 			
-			correctOption = (correctOptionLevel1);
+			correctOption = correctOptionLevel1;
 			
 		} else if (inLevel2) {
 			
-			qnaCountInXml = (qnaCountInXmlLevel2);
+			qnaCountInXml = qnaCountInXmlLevel2;
 			
-			question = (questionLevel2);
+			question = questionLevel2;
 			
-			option1 = (option1Level2);
+			option1 = option1Level2;
 			
-			option2 = (option2Level2);
+			option2 = option2Level2;
 			
-			option3 = (option3Level2);
+			option3 = option3Level2;
 			
-			option4 = (option4Level2);
+			option4 = option4Level2;
 			
-			correctOption = (correctOptionLevel2);
+			correctOption = correctOptionLevel2;
 			
 		} else if (inLevel3) {
 			
-			qnaCountInXml = (qnaCountInXmlLevel3);
+			qnaCountInXml = qnaCountInXmlLevel3;
 			
-			question = (questionLevel3);
+			question = questionLevel3;
 			
-			option1 = (option1Level3);
+			option1 = option1Level3;
 			
-			option2 = (option2Level3);
+			option2 = option2Level3;
 			
-			option3 = (option3Level3);
+			option3 = option3Level3;
 			
-			option4 = (option4Level3);
+			option4 = option4Level3;
 			
-			correctOption = (correctOptionLevel3);
+			correctOption = correctOptionLevel3;
 			
 		} else {
 			
-			qnaCountInXml = (remainingQnA);
+			qnaCountInXml = remainingQnA;
 			
-			question = (remainingQuestion);
+			question = remainingQuestion;
 			
-			option1 = (remainingOption1);
+			option1 = remainingOption1;
 			
-			option2 = (remainingOption2);
+			option2 = remainingOption2;
 			
-			option3 = (remainingOption3);
+			option3 = remainingOption3;
 			
-			option4 = (remainingOption4);
+			option4 = remainingOption4;
 			
-			correctOption = (remainingCorrectOption);
+			correctOption = remainingCorrectOption;
 			
 		}
 
@@ -1873,7 +1873,7 @@ public class Quiz : MonoBehaviour {
 			
 			fourOptionQuestion = true;
 			
-			noOfOptions = (4);
+			noOfOptions = 4;
 			
 			currentOptions = new string[noOfOptions];
 			
@@ -1881,7 +1881,7 @@ public class Quiz : MonoBehaviour {
 			
 			twoOptionQuestion = true;
 			
-			noOfOptions = (2);
+			noOfOptions = 2;
 			
 			currentOptions = new string[noOfOptions];
 			
@@ -2032,13 +2032,13 @@ public class Quiz : MonoBehaviour {
 		
 		correctAnswerLeafAndOptionColourChange = false;
 		
-		guiSkin.customStyles[(2)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[2].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(3)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[3].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(4)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[4].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(5)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[5].normal.textColor = optionDefaultColor;
 
 		// Refreshed here because the bonus prompt overwrites noOfQuestionsInThisLevel with the
 		// bonus total. In the bonus round no branch runs, so that total is kept.
@@ -2199,13 +2199,13 @@ public class Quiz : MonoBehaviour {
 		
 		correctAnswerOption[3] = false;
 
-		guiSkin.customStyles[(2)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[2].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(3)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[3].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(4)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[4].normal.textColor = optionDefaultColor;
 		
-		guiSkin.customStyles[(5)].normal.textColor = optionDefaultColor;
+		guiSkin.customStyles[5].normal.textColor = optionDefaultColor;
 
 		if(inLevel1){
 			
@@ -2451,17 +2451,17 @@ public class Quiz : MonoBehaviour {
 			}
 			
 			// Sized to the bonus total. Example: attempts 1, 2 and 1 give 20 + 10 + 30 = 60 slots.
-			remainingQuestion = new string[(remainingQnA)];
+			remainingQuestion = new string[remainingQnA];
 			
-			remainingOption1 = new string[(remainingQnA)];
+			remainingOption1 = new string[remainingQnA];
 			
-			remainingOption2 = new string[(remainingQnA)];
+			remainingOption2 = new string[remainingQnA];
 			
-			remainingOption3 = new string[(remainingQnA)];
+			remainingOption3 = new string[remainingQnA];
 			
-			remainingOption4 = new string[(remainingQnA)];
+			remainingOption4 = new string[remainingQnA];
 			
-			remainingCorrectOption = new string[(remainingQnA)];
+			remainingCorrectOption = new string[remainingQnA];
 
 			// The three copy steps are chained coroutines 0.1 s apart. Only the last one shuffles
 			// and raises the bonus prompt, so nothing may read the remaining arrays before
