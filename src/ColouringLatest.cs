@@ -480,7 +480,7 @@ public class ColouringLatest : MonoBehaviour {
 
 						// Captures the full width and 76% of the height from the origin. For
 						// example, 1920x1080 gives 1920x820, as the int cast truncates 820.8.
-						snapShot.CaptureAndSaveToAlbum((int)(0),(int)( 0), (int)(Screen.width), (int)(Screen.height *0.76f));
+						snapShot.CaptureAndSaveToAlbum(0, 0, Screen.width, (int)(Screen.height *0.76f));
 
 						playAudioClip (aClipObjectSelection, false);
 					}

@@ -10,17 +10,17 @@ public class PuzzleHomeScreen : MonoBehaviour
 	public Texture2D txr2DBG;
 
     //Float Variables
-    private float ftScrollWidth = 1.170000f;
-    private float ftScrollHeight = 0.300000f;
-    private float ftScrollFromLeft = 5.110000f;
-    private float ftScrollFromTop = 2.400000f;
+    private float ftScrollWidth = 1.17f;
+    private float ftScrollHeight = 0.3f;
+    private float ftScrollFromLeft = 5.11f;
+    private float ftScrollFromTop = 2.4f;
     /// <summary>
     /// Row i starts at (2.4 + 0.55*i) / 6.3 of screen height, so row 1 starts at 2.95 / 6.3, about
     /// 0.47.
     /// </summary>
     private float ftSpacingBwScrolls = 0.55f;
-    private float ftSelectionWidth = 0.600000f;
-    private float ftSelectionFromLeft = 5.400000f;
+    private float ftSelectionWidth = 0.6f;
+    private float ftSelectionFromLeft = 5.4f;
     
     //Int variables
     private int intNoOfActivities = 5;//shud be same as the arrays

@@ -46,9 +46,8 @@ public class timer : MonoBehaviour
 			// values below are still recomputed each frame from the frozen total.
 			if(this.p_script_common.p_int_piece_joined < 24)
 			this.ft_totalTimeAfterCarGetStarts += Time.deltaTime;
-			int num = (int)this.ft_totalTimeAfterCarGetStarts;
-			this.restSeconds = this.countDownSeconds + num;
-			this.roundedRestSeconds = Mathf.CeilToInt((float)this.restSeconds);
+			this.restSeconds = this.countDownSeconds + (int)this.ft_totalTimeAfterCarGetStarts;
+			this.roundedRestSeconds = Mathf.CeilToInt(this.restSeconds);
 			this.displaySeconds = this.roundedRestSeconds % 60;
 			this.displayMinutes = this.roundedRestSeconds / 60;
 			this.displayHours = this.roundedRestSeconds / 3600;
