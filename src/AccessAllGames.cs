@@ -18,8 +18,6 @@ public class AccessAllGames : MonoBehaviour {
 
 	private static AccessAllGames instance;
 
-	private static Dictionary<string, int> dq;
-
 	private ActivitySelection scriptActivitySelection;
 	
 	public GameObject ActivitySelectionGObj; 

@@ -998,7 +998,6 @@ public class SingSongController : MonoBehaviour
     public AudioClip temporalTestClip;
 
     public Text consoleText;
-    static Dictionary<string, int> ds;
 
     public bool checkForInappPurchase()
     {
